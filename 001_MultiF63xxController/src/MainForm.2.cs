@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using MultiF63xxDataLib;
-using MultiF63xxDataLib.DataSet.Configurations;
+using static MultiF63xxDataLib.DataSet.Configurations;
 using System.Linq;
 
 namespace MultiF63xxController
@@ -631,10 +631,9 @@ namespace MultiF63xxController
                 configRow = GetInstConfigDataRow(rowIndex);
 
                 if (configRow != null) configRow.RowNumber = rowIndex;
-                if (_CommunicationManager != null)
+                if (_CommunicationManager != null && configRow != null)
                 {
-                    // scroll is always 0 here.
-                    _CommunicationManager.UpdateRowNumber(scroll, rowIndex);
+                    _CommunicationManager.UpdateRowNumber(configRow.InstConfigId, rowIndex);
                 }
             }
             // AcceptChanges marks the renumbering as the new baseline, so these edits do not show

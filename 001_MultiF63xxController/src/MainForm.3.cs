@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using MultiF63xxDataLib;
-using MultiF63xxDataLib.DataSet.Configurations;
+using static MultiF63xxDataLib.DataSet.Configurations;
 using log4net;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms;
@@ -638,7 +638,7 @@ namespace MultiF63xxController
                     bmRow.SelectVariableAmplitude = false;
                     // The save result is not used, and exceptions are swallowed, so a failed save
                     // leaves the UI showing preset mode.
-                    bool b = _configurationDs.SaveBatteryAmplitudeRow(instConfigRow, bmRow);
+                    _configurationDs.SaveBatteryAmplitudeRow(instConfigRow, bmRow);
                 }
             }
             catch (Exception ei)
@@ -658,7 +658,7 @@ namespace MultiF63xxController
                 if (bmRow != null)
                 {
                     bmRow.SelectVariableAmplitude = true;
-                    bool b = _configurationDs.SaveBatteryAmplitudeRow(instConfigRow, bmRow);
+                    _configurationDs.SaveBatteryAmplitudeRow(instConfigRow, bmRow);
                 }
             }
             catch (Exception ei)

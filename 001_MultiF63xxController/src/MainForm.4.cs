@@ -4,7 +4,7 @@ using Syncfusion.Windows.Forms.Grid;
 using System.Resources;
 using System.Reflection;
 using MultiF63xxDataLib;
-using MultiF63xxDataLib.DataSet.Configurations;
+using static MultiF63xxDataLib.DataSet.Configurations;
 using MultiF63xxController.LocalizedStrings;
 using log4net;
 
@@ -144,6 +144,7 @@ namespace MultiF63xxController
                             strRangesOrTargetSens = string.Empty;
                             bOnOff = false;
                             strRangeSource = string.Empty;
+                            strSVStreamNumber = string.Empty;
 
                             strRangesOrTargetSens = this.gdbgConfigDetails[i, _colDetailRanges].Text;
                             // An empty On/Off cell counts as off. Any other text must be "True" or
@@ -160,8 +161,7 @@ namespace MultiF63xxController
                             strSVSource = this.gdbgConfigDetails[i, _colDetailSVSrc].Text;
 
                             // A stream number is looked up only for a non-empty SV ID. If the
-                            // lookup returns zero or less, strSVStreamNumber keeps whatever value
-                            // it held before.
+                            // lookup returns zero or less, strSVStreamNumber stays empty.
                             if (!string.IsNullOrEmpty(strSVID))
                             {
                                 int svStreamNum = this._configurationDs.GetStreamRowNumber(configRow, strSVID);
@@ -687,7 +687,7 @@ namespace MultiF63xxController
                 {
                     string strAux = this.gdbgInstConfig[i, this._colSourceStatus].Text;
 
-                    ushort sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
 
                     EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
 
@@ -711,7 +711,7 @@ namespace MultiF63xxController
                 {
                     string strAux = this.gdbgInstConfig[i, this._colBatteryStatus].Text;
 
-                    ushort sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
 
                     EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
 
@@ -735,7 +735,7 @@ namespace MultiF63xxController
                 {
                     string strAux = this.gdbgInstConfig[i, this._colSourceStatus].Text;
 
-                    ushort sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
 
                     EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
 
@@ -759,7 +759,7 @@ namespace MultiF63xxController
                 {
                     string strAux = this.gdbgInstConfig[i, this._colBatteryStatus].Text;
 
-                    ushort sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
 
                     EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
 

@@ -368,7 +368,7 @@ namespace MultiF63xxController
       // 
       this.gbColGivenName.HeaderText = "$Label";
       this.gbColGivenName.Hidden = false;
-      this.gbColGivenName.MappingName = "$GivenName";
+      this.gbColGivenName.MappingName = "GivenName";
       this.gbColGivenName.Position = 3;
       this.gbColGivenName.Width = -1;
       // 

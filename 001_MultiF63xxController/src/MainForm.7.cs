@@ -1,6 +1,4 @@
 using Obsaro.LM.Client;
-using ObsaroCore;
-using MultiF63xxData;
 using System;
 using System.Data;
 using System.IO.Ports;

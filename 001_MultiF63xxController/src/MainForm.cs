@@ -17,7 +17,6 @@ using Obsaro.Utilities;
 using Obsaro.Core;
 using System.IO;
 
-using Companies = Obsaro.Licensing.Companies;
 
 #endregion
 

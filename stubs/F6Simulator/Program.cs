@@ -1,0 +1,1 @@
+namespace F6Simulator { class Program { static void Main(string[] a){} } }
