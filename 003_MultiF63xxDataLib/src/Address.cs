@@ -1,7 +1,5 @@
 using System;
 
-using Obsaro.Graphing;
-using Obsaro.Instrument.Protocol;
 
 namespace MultiF63xxDataLib
 {

@@ -1,4 +1,3 @@
-using F6Comm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

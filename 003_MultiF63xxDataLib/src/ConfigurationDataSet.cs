@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using MultiF63xxDataLib.DataSet;
 using log4net;
-using ObsaroLogging;
 
 namespace MultiF63xxDataLib
 {

@@ -100,5 +100,69 @@ namespace MultiF63xxDataLib
         /// Tolerance for comparing doubles; two values closer than this are treated as equal.
         /// </summary>
         public static double ACCURACY = 0.0000000001;
+
+        /// <summary>
+        /// Bytes in one 32-bit word of a firmware package.
+        /// </summary>
+        public const int BYTES_IN_LONGWORD = 4;
+
+        #region Instrument types
+        /// <summary>
+        /// InstrumentType texts stored in the data set; they are the EF6InstType names.
+        /// </summary>
+        public static string INSTRUMENT_TYPE_F6350 = nameof(EF6InstType.F6350);
+        public static string INSTRUMENT_TYPE_F6300 = nameof(EF6InstType.F6300);
+        public static string INSTRUMENT_TYPE_F6350_E = nameof(EF6InstType.F6350e);
+        public static string INSTRUMENT_TYPE_F6300_E = nameof(EF6InstType.F6300e);
+
+        /// <summary>
+        /// Instrument type texts of an instrument that reports the enhanced rating option.
+        /// </summary>
+        public static string MAC_F6300E = nameof(EF6InstType.F6300e);
+        public static string MAC_F6350E = nameof(EF6InstType.F6350e);
+        #endregion
+
+        #region Source configurations
+        /// <summary>
+        /// Source layout codes stored in the Sources column; they are the source enum names.
+        /// </summary>
+        public const string SRC_CONFIG_F6350_3V_3I = nameof(EF6350Src.F6350_3V_3I);
+        public const string SRC_CONFIG_F6350_2V_4I = nameof(EF6350Src.F6350_2V_4I);
+        public const string SRC_CONFIG_F6350_3V_6I = nameof(EF6350Src.F6350_3V_6I);
+        public const string SRC_CONFIG_F6350_4V_3I = nameof(EF6350Src.F6350_4V_3I);
+        public const string SRC_CONFIG_F6350_6V_6I = nameof(EF6350Src.F6350_6V_6I);
+        public const string SRC_CONFIG_F6350_3V_3LowI = nameof(EF6350Src.F6350_3V_3LowI);
+        public const string SRC_CONFIG_F6350_6LowI_6I = nameof(EF6350Src.F6350_6LowI_6I);
+        public const string SRC_CONFIG_F6350_3V_1_450VA = nameof(EF6350Src.F6350_3V_1_450VA);
+
+        public const string SRC_CONFIG_F6300_2I_I1_I2 = nameof(EF6300Src.F6300_2I_I1_I2);
+        public const string SRC_CONFIG_F6300_2I_I3_I4 = nameof(EF6300Src.F6300_2I_I3_I4);
+        public const string SRC_CONFIG_F6300_6I = nameof(EF6300Src.F6300_6I);
+
+        public const string SRC_CONFIG_F6300E_2I_I1_I2 = nameof(EF6300EnhSrc.F6300E_2I_I1_I2);
+        public const string SRC_CONFIG_F6300E_2I_I3_I4 = nameof(EF6300EnhSrc.F6300E_2I_I3_I4);
+        public const string SRC_CONFIG_F6300E_6I = nameof(EF6300EnhSrc.F6300E_6I);
+        public const string SRC_CONFIG_F6300E_12I = nameof(EF6300EnhSrc.F6300E_12I);
+        #endregion
+
+        #region Ranges
+        /// <summary>
+        /// Range key codes, as VoltageCurrentConstants.GetVoltageCurrentValue reads them.
+        /// </summary>
+        public static string V_75 = nameof(VoltageCurrentConstants.V_75);
+        public static string V_150 = nameof(VoltageCurrentConstants.V_150);
+        public static string V_300 = nameof(VoltageCurrentConstants.V_300);
+        public static string I_15 = nameof(VoltageCurrentConstants.I_15);
+        public static string I_30 = nameof(VoltageCurrentConstants.I_30);
+
+        /// <summary>
+        /// Range display texts.
+        /// </summary>
+        public static string VAL_75 = VoltageCurrentConstants.V_75;
+        public static string VAL_150 = VoltageCurrentConstants.V_150;
+        public static string VAL_300 = VoltageCurrentConstants.V_300;
+        public static string VAL_15 = VoltageCurrentConstants.I_15;
+        public static string VAL_30 = VoltageCurrentConstants.I_30;
+        #endregion
     }
 }

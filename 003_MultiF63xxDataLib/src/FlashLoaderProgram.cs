@@ -7,8 +7,6 @@ using System.IO;
 using System.Drawing;
 using MultiF63xxDataLib.LocalizedStrings;
 
-using Obsaro.Graphing;
-using Obsaro.Instrument.Protocol;
 using Obsaro.F6.Protocol;
 using Obsaro.Communications;
 

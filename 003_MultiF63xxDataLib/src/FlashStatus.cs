@@ -2,8 +2,6 @@ using System.IO.Ports;
 using System;
 using MultiF63xxDataLib.LocalizedStrings;
 
-using Obsaro.Graphing;
-using Obsaro.Instrument.Protocol;
 using Obsaro.F6.Protocol;
 using Obsaro.Communications;
 

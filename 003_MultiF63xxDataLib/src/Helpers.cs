@@ -116,7 +116,7 @@ namespace MultiF63xxDataLib
             // A negative index is not rejected here; only the upper bound is checked.
             if( nIndex < nTotalSrc)
             {
-                FpSourceStatus oSrc = oStatusInfo.GetSourceStatus(nIndex);
+                SrcLabelWithStatus oSrc = oStatusInfo.GetSourceStatus(nIndex);
                 return oSrc.Label;
             }
 

@@ -3,8 +3,6 @@ using System;
 using System.Text;
 using MultiF63xxDataLib.LocalizedStrings;
 
-using Obsaro.Graphing;
-using Obsaro.Instrument.Protocol;
 using Obsaro.F6.Protocol;
 using Obsaro.Communications;
 
