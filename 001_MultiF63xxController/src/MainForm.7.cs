@@ -1,4 +1,3 @@
-using Obsaro.LM.Client;
 using System;
 using System.Data;
 using System.IO.Ports;

@@ -31,7 +31,7 @@ namespace F6Simulator
                         case "--cpuid": oSimulator.CpuId = (int)ParseNumber(sValue); i++; break;
                         case "--fw": oSimulator.FirmwareVersion = Version.Parse(sValue); oSimulator.FlashVersion = sValue; i++; break;
                         case "--error": oSimulator.SystemErrorMask = ParseNumber(sValue); i++; break;
-                        case "--enhanced": oSimulator.EnhancedRatingCapable = true; break;
+                        case "--enhanced": oSimulator.EnhancedRatingCapable = true; oSimulator.Options |= EHardwareOptions.F6351; break;
                         default: throw new ArgumentException("unknown option " + asArgs[i]);
                     }
                 }

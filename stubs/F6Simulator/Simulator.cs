@@ -729,8 +729,9 @@ namespace F6Simulator
             FrontPanelSourceNames = asNames;
             b.ByteDeserializeUshort("ResetFlag");
             int iConfigurations = b.ByteDeserializeUshort("NumberOfSources");
-            // Only labelled configurations are sources of the unit; unlabelled ones fill rows.
-            Sources = new List<SimulatedSource>();
+            // Unlabelled configurations before the first labelled one fill rows of layouts with
+            // fewer sources; every configuration from the first labelled one on is a source.
+            List<SimulatedSource> aoSources = new List<SimulatedSource>();
             for (int i = 0; i < iConfigurations; i++)
             {
                 SimulatedSource oSource = new SimulatedSource();
@@ -740,13 +741,18 @@ namespace F6Simulator
                 oSource.Frequency = b.ByteDeserializeInt("Frequency");
                 oSource.BaseRange = b.ByteDeserializeInt("Range");
                 oSource.RangeAcDc = b.ByteDeserializeShortEnum<EFpRangeAcDc>("RangeAcDc");
-                if (oSource.Label.Length > 0)
-                    Sources.Add(oSource);
+                if (oSource.Label.Length > 0 || aoSources.Count > 0)
+                    aoSources.Add(oSource);
             }
             BatteryAmplitude = usBatteryAmplitude;
             BatteryOn = (sBatteryOnER & 0x0001) != 0;
-            EnhancedRatingsRequested = (sBatteryOnER & 0x0002) != 0;
-            SystemOutputOn = false;
+            // A configuration without sources sets only the battery.
+            if (iConfigurations > 0)
+            {
+                Sources = aoSources;
+                EnhancedRatingsRequested = (sBatteryOnER & 0x0002) != 0;
+                SystemOutputOn = false;
+            }
 
             w.ByteSerializeAllNamed(
                 "Name", w.PadString(Model.ToString(), 8),
