@@ -1,0 +1,111 @@
+// Test helper: runs the window's own handlers behind the licence check. A form timer answers every
+// modal window (message boxes and dialogs) that opens while a step runs; by default it closes it.
+
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MultiF63xxController;
+using Xunit;
+
+namespace MultiF63xx.Tests
+{
+    [CollectionDefinition(FormHarness.CollectionName, DisableParallelization = true)]
+    public class FormCollection
+    {
+    }
+
+    public static class FormHarness
+    {
+        public const string CollectionName = "Forms";
+
+        /// <summary>
+        /// Runs a step while each modal window that opens is handed to onModal (when it returns
+        /// false, or there is none, the window is closed). Returns the texts of every modal window seen.
+        /// </summary>
+        public static List<string> WithModals(Action step, Func<Form, bool> onModal = null)
+        {
+            var seen = new List<string>();
+            var handled = new HashSet<Form>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Modal || handled.Contains(f) || !f.Visible)
+                        continue;
+                    handled.Add(f);
+                    seen.Add(Describe(f));
+                    if (onModal == null || !onModal(f))
+                        f.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                step();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        /// <summary>The caption and every text a window holds (a message box keeps its text in a field).</summary>
+        public static string Describe(Form f)
+        {
+            var texts = new List<string> { f.Text };
+            foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (fi.FieldType == typeof(string))
+                    texts.Add((string)fi.GetValue(f));
+            foreach (Control c in f.Controls)
+                texts.Add(c.Text);
+            return string.Join(" | ", texts.Where(t => !string.IsNullOrEmpty(t)));
+        }
+
+        /// <summary>Constructs MainForm (the licence check refuses and its message is closed), then shows it.</summary>
+        public static MainForm OpenMainForm(out List<string> startMessages)
+        {
+            MainForm form = null;
+            startMessages = WithModals(() => form = new MainForm());
+            WithModals(() => { form.Show(); Application.DoEvents(); });
+            return form;
+        }
+
+        public static MainForm OpenMainForm()
+        {
+            List<string> ignored;
+            return OpenMainForm(out ignored);
+        }
+
+        /// <summary>Calls a private handler or method of the form, as its control would.</summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo mi = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length);
+            return mi.Invoke(target, args);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>Pumps the message loop until the condition holds or the time is up.</summary>
+        public static bool Pump(Func<bool> until, int milliseconds = 15000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (!until())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+    }
+}
