@@ -204,17 +204,17 @@ namespace MultiF63xxController
             // untouched.
             if (_openFileName.Length > 0)
             {
-                // The old session is torn down in this order: stop the timer, reset the setup
-                // state, then close and clear the channels. This happens before the data set is
-                // cleared and the new file is loaded, so no timer tick or channel touches rows
-                // that are being replaced.
+                // The old session is torn down in this order: stop the timer, close and clear the
+                // channels (switching the outputs off after a configure or deactivate run), then
+                // reset the setup state. This happens before the data set is cleared and the new
+                // file is loaded, so no timer tick or channel touches rows that are being replaced.
                 instrumentCheckTimer_Stop();
-                InitializeInstSetup();
                 if (_CommunicationManager != null)
                 {
                     CloseCommunicationChannels();
                     _CommunicationManager.ClearChannels();
                 }
+                InitializeInstSetup();
                 ClearExistingDataInDataSet();
                 richTextBoxCtrl.Text = string.Empty;
                 btnClearLog.Enabled = false;
@@ -359,6 +359,11 @@ namespace MultiF63xxController
                 {
                     Directory.CreateDirectory(Properties.Settings.Default.SavePath);
                 }
+                Properties.Settings.Default.Save();
+            }
+            if (Properties.Settings.Default.LogPath.Length == 0)
+            {
+                Properties.Settings.Default.LogPath = F6MacHelper.GetApplicationFolder();
                 Properties.Settings.Default.Save();
             }
         }

@@ -251,7 +251,7 @@ namespace MultiF63xxController
 
             // Default used when the configuration has no stored input. It needs DataSource and
             // ValueMember set first so that it is matched against CodeId.
-            cmbAmplifierInput.SelectedValue = "SV_AmpInput_60Hz_4800";
+            cmbAmplifierInput.SelectedValue = "AmpInput_60Hz_4800";
             cmbAmplifierInput.Refresh();
 
         }

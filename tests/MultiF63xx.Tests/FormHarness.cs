@@ -66,6 +66,21 @@ namespace MultiF63xx.Tests
             return string.Join(" | ", texts.Where(t => !string.IsNullOrEmpty(t)));
         }
 
+        /// <summary>
+        /// Answers a file dialog (Mono draws it as a form): types path as the file name and clicks
+        /// the dialog's Open or Save button. Returns false for any other window.
+        /// </summary>
+        public static bool AnswerFileDialog(Form f, string path)
+        {
+            ComboBox fileName = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+            Button accept = f.AcceptButton as Button;
+            if (fileName == null || accept == null)
+                return false;
+            fileName.Text = path;
+            accept.PerformClick();
+            return true;
+        }
+
         /// <summary>Constructs MainForm (the licence check refuses and its message is closed), then shows it.</summary>
         public static MainForm OpenMainForm(out List<string> startMessages)
         {

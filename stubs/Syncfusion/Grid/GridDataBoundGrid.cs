@@ -767,7 +767,8 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>
-        /// Adds an item to the list for an edit of the add-new row.
+        /// Adds an item to the list for an edit of the add-new row. The current cell is then in a
+        /// data row, which RowEnter reports.
         /// </summary>
         private void AddNewRow()
         {
@@ -776,6 +777,7 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 item.EndEdit();
             }
+            OnRowEnter(new GridRowEventArgs(_currentCell.RowIndex));
         }
 
         /// <summary>
