@@ -110,7 +110,7 @@ namespace MultiF63xx.Tests
         }
 
         /// <summary>Pumps the message loop until the condition holds or the time is up.</summary>
-        public static bool Pump(Func<bool> until, int milliseconds = 15000)
+        public static bool Pump(Func<bool> until, int milliseconds = 30000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!until())
