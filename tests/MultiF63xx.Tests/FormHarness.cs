@@ -2,6 +2,7 @@
 // modal window (message boxes and dialogs) that opens while a step runs; by default it closes it.
 
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -21,6 +22,58 @@ namespace MultiF63xx.Tests
         public const string CollectionName = "Forms";
 
         /// <summary>
+        /// The test thread's synchronization context: what the window's BackgroundWorkers post
+        /// (progress and completion) runs when the test pumps, as it would in the window's message
+        /// loop. (Mono's own WinForms context posts to the first thread that made a window, which
+        /// need not be the test's thread.)
+        /// </summary>
+        private sealed class PumpContext : System.Threading.SynchronizationContext
+        {
+            private readonly ConcurrentQueue<Action> m_oPosted = new ConcurrentQueue<Action>();
+
+            public override void Post(System.Threading.SendOrPostCallback d, object state)
+            {
+                m_oPosted.Enqueue(() => d(state));
+            }
+
+            public override System.Threading.SynchronizationContext CreateCopy()
+            {
+                return this;
+            }
+
+            public void Drain()
+            {
+                Action posted;
+                while (m_oPosted.TryDequeue(out posted))
+                    posted();
+            }
+        }
+
+        private static readonly PumpContext s_oContext = new PumpContext();
+
+        /// <summary>Makes the pump context current on this thread and runs what was posted to it.</summary>
+        private static void RunPosted()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(s_oContext);
+            s_oContext.Drain();
+        }
+
+        /// <summary>Runs a step with the pump context current, then gives the thread its own context back.</summary>
+        private static T WithPumpContext<T>(Func<T> step)
+        {
+            System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+            try
+            {
+                RunPosted();
+                return step();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        /// <summary>
         /// Runs a step while each modal window that opens is handed to onModal (when it returns
         /// false, or there is none, the window is closed). Returns the texts of every modal window seen.
         /// </summary>
@@ -31,6 +84,7 @@ namespace MultiF63xx.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
+                RunPosted();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!f.Modal || handled.Contains(f) || !f.Visible)
@@ -44,7 +98,7 @@ namespace MultiF63xx.Tests
             timer.Start();
             try
             {
-                step();
+                WithPumpContext(() => { step(); return true; });
             }
             finally
             {
@@ -113,14 +167,18 @@ namespace MultiF63xx.Tests
         public static bool Pump(Func<bool> until, int milliseconds = 30000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (!until())
+            return WithPumpContext(() =>
             {
-                if (DateTime.Now > end)
-                    return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return true;
+                while (!until())
+                {
+                    if (DateTime.Now > end)
+                        return false;
+                    Application.DoEvents();
+                    RunPosted();
+                    System.Threading.Thread.Sleep(20);
+                }
+                return true;
+            });
         }
     }
 }
