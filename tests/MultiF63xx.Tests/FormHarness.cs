@@ -82,9 +82,12 @@ namespace MultiF63xx.Tests
             var seen = new List<string>();
             var handled = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
+            // A second timer runs what the window's workers posted, so a message box that this
+            // opens is still closed by the first.
+            var posted = new Timer { Interval = 50 };
+            posted.Tick += (s, e) => RunPosted();
             timer.Tick += (s, e) =>
             {
-                RunPosted();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (!f.Modal || handled.Contains(f) || !f.Visible)
@@ -96,12 +99,15 @@ namespace MultiF63xx.Tests
                 }
             };
             timer.Start();
+            posted.Start();
             try
             {
                 WithPumpContext(() => { step(); return true; });
             }
             finally
             {
+                posted.Stop();
+                posted.Dispose();
                 timer.Stop();
                 timer.Dispose();
             }
