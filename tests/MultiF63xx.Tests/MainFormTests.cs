@@ -113,20 +113,36 @@ namespace MultiF63xx.Tests
         }
 
         /// <summary>
-        /// Fills the add-new row as a user does: given name, channel (through its dialog), F6 type
-        /// and, when given, sources.
+        /// Fills the add-new row as a user does: F6 type (picked in the grid's own view, the way a
+        /// mouse pick goes), given name, channel (through its dialog) and, when given, sources.
         /// </summary>
         private void AddInstrument(string sType, string sSources = null)
         {
             int nRow = Grid.Model.RowCount + 1;
             Run(() =>
             {
+                PickInView(Grid, nRow, COL_F6_TYPE, sType);
+                Assert.True(FormHarness.Pump(() => Grid.Model.RowCount == nRow && Grid[nRow, COL_F6_TYPE].Text == sType));
                 Assert.True(Grid.PerformCellEdit(nRow, COL_GIVEN_NAME, "Bench " + nRow));
                 Grid.PerformCellClick(nRow, COL_COMM_DETAILS);
-                Assert.True(Grid.PerformCloseDropDown(nRow, COL_F6_TYPE, sType));
                 if (sSources != null)
                     Assert.True(Grid.PerformCloseDropDown(nRow, COL_SOURCES, sSources));
             }, AnswerChannelDetails);
+        }
+
+        /// <summary>
+        /// Picks a value from a cell's drop-down in the grid's view: the view's cell becomes current,
+        /// its editing combo box shows, the value is chosen and the drop-down closes.
+        /// </summary>
+        private static void PickInView(GridDataBoundGrid oGrid, int nRow, int nCol, string sValue)
+        {
+            DataGridView oView = oGrid.Controls.OfType<DataGridView>().Single();
+            oView.CurrentCell = oView.Rows[nRow - 1].Cells[nCol - 1];
+            FormHarness.Call(oView, "OnCellClick", new DataGridViewCellEventArgs(nCol - 1, nRow - 1));
+            ComboBox oCombo = Assert.IsAssignableFrom<ComboBox>(oView.EditingControl);
+            Assert.True(oCombo.DroppedDown);
+            oCombo.SelectedValue = sValue;
+            oCombo.DroppedDown = false;
         }
 
         private void Click(string sButton, Func<Form, bool> onModal = null)

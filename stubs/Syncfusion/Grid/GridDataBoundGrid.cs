@@ -2,7 +2,8 @@
 // for this program on top of a Windows Forms DataGridView. It is not the Syncfusion product: it has
 // only the members the program uses. The DataGridView is not bound itself (on Mono its CurrencyManager
 // commits the add-new row whenever the current cell passes it); the grid fills it from the bound list
-// and writes the user's edits back to the list.
+// and writes the user's edits back to the list. Its add-new row is an ordinary last row of the view,
+// shaped from the column styles, not the DataGridView's own new row.
 
 using System;
 using System.Collections;
@@ -62,6 +63,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private int _unboundRowCount;
         private int _updateDepth;
         private int _bindingSuspended;
+        private bool _enableAddNew = true;
         private bool _initializing;
         private bool _refreshing;
         private bool _refreshPosted;
@@ -87,6 +89,7 @@ namespace Syncfusion.Windows.Forms.Grid
             _view.Dock = DockStyle.Fill;
             _view.AutoGenerateColumns = false;
             _view.AllowUserToResizeRows = false;
+            _view.AllowUserToAddRows = false;
             _view.MultiSelect = false;
             _view.SelectionMode = DataGridViewSelectionMode.CellSelect;
             _view.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
@@ -200,11 +203,15 @@ namespace Syncfusion.Windows.Forms.Grid
             get { return _currentCell; }
         }
 
-        /// <summary>Whether the user may add rows (the DataGridView's add-new row).</summary>
+        /// <summary>Whether the user may add rows (the add-new row below the data rows).</summary>
         public bool EnableAddNew
         {
-            get { return _view.AllowUserToAddRows; }
-            set { _view.AllowUserToAddRows = value; }
+            get { return _enableAddNew; }
+            set
+            {
+                _enableAddNew = value;
+                RefreshCells();
+            }
         }
 
         /// <summary>Whether the user may delete rows.</summary>
@@ -1008,18 +1015,17 @@ namespace Syncfusion.Windows.Forms.Grid
                 _view.Columns[col - 1].HeaderText = _gridBoundColumns[col - 1].HeaderText;
             }
             int rowCount = _cellStyles.GetLength(0) - 1;
+            // The add-new row, when the list takes new items, is the last row of the view.
+            int viewRows = IsAddNewRow(rowCount + 1) ? rowCount + 1 : rowCount;
             if (colCount > 0)
             {
-                int viewRowCount = _view.Rows.Count - (_view.AllowUserToAddRows ? 1 : 0);
-                if (viewRowCount < rowCount)
+                if (_view.Rows.Count < viewRows)
                 {
-                    _view.Rows.Add(rowCount - viewRowCount);
+                    _view.Rows.Add(viewRows - _view.Rows.Count);
                 }
-                // A row the user has started in the add-new row stays until it is typed in or left.
-                int keep = _view.CurrentCellAddress.Y == rowCount ? rowCount + 1 : rowCount;
-                for (; viewRowCount > keep; viewRowCount--)
+                while (_view.Rows.Count > viewRows)
                 {
-                    _view.Rows.RemoveAt(viewRowCount - 1);
+                    _view.Rows.RemoveAt(_view.Rows.Count - 1);
                 }
             }
             for (int row = 1; row <= rowCount && colCount > 0; row++)
@@ -1030,6 +1036,15 @@ namespace Syncfusion.Windows.Forms.Grid
                 for (int col = 1; col <= colCount; col++)
                 {
                     ApplyCellStyle(viewRow, col, _cellStyles[row, col]);
+                }
+            }
+            if (viewRows > rowCount && colCount > 0)
+            {
+                DataGridViewRow newRow = _view.Rows[rowCount];
+                newRow.HeaderCell.Value = "*";
+                for (int col = 1; col <= colCount; col++)
+                {
+                    ApplyCellStyle(newRow, col, _gridBoundColumns[col - 1].StyleInfo);
                 }
             }
         }
@@ -1083,7 +1098,7 @@ namespace Syncfusion.Windows.Forms.Grid
             }
             if (imageCell == null)
             {
-                object value = property != null ? GetCellValue(viewRow.Index + 1, colIndex) : null;
+                object value = property != null && GetRowItem(viewRow.Index + 1) != null ? GetCellValue(viewRow.Index + 1, colIndex) : null;
                 value = value is DBNull ? null : value;
                 if (!Equals(cell.Value, value))
                 {
@@ -1434,8 +1449,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>
-        /// The user deleted a data row. (Mono also raises this, with no UserDeletingRow before it,
-        /// when it drops an add-new row nothing was typed into; that row holds no data.)
+        /// The user deleted a data row.
         /// </summary>
         private void View_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
