@@ -420,8 +420,8 @@ namespace MultiF63xxController
 		}
 
         /// <summary>
-        /// Default the channel selection to Serial if the channel name is already defined.
-        /// Otherwise, default the channel selection to Ethernet.
+        /// Default the channel selection to the stored channel's type if the channel name is
+        /// already defined. Otherwise, default the channel selection to Ethernet.
         /// </summary>
 		private void InitializeDefaults(string sChannelName, string sChannelType)
 		{
@@ -430,8 +430,6 @@ namespace MultiF63xxController
 			if (sChannelName.Length > 0)
 			{
 				InitializeChannelSelectionType(sChannelName, sChannelType);
-
-				MakeSerialVisible();
 			}
 			else
 			{

@@ -122,7 +122,8 @@ namespace F6Simulator
         public uint[] SVSourceIndex = new uint[F6ProtocolBase.MAX_SOURCES];
         public Dictionary<ushort, SimulatedSVStream> SVStreams = new Dictionary<ushort, SimulatedSVStream>();
 
-        public IPAddress Address = IPAddress.Parse("192.168.0.20");
+        /// <summary>The instrument's own IP address: at first the address it serves on.</summary>
+        public IPAddress Address = IPAddress.Loopback;
         public IPAddress NetMask = IPAddress.Parse("255.255.255.0");
         public IPAddress Gateway = IPAddress.Parse("192.168.0.1");
         public string KeyCode = string.Empty;

@@ -280,6 +280,16 @@ namespace MultiF63xx.Tests
             }));
             Assert.Equal(new[] { LOOPBACK, "Ethernet" }, new[] { Grid[1, 1].Text, Grid[1, COL_CHANNEL_TYPE].Text });
 
+            // The dialog opens on the row's own network channel, which Ok takes as it is.
+            DialogResult eResult = DialogResult.None;
+            Run(() => Grid.PerformCellClick(1, 2), f => Script<ChannelDetailsForm>(f, c =>
+            {
+                FormHarness.Field<Button>(c, "btnOK").PerformClick();
+                eResult = c.DialogResult;
+            }));
+            Assert.Equal(DialogResult.OK, eResult);
+            Assert.Equal(new[] { LOOPBACK, "Ethernet" }, new[] { Grid[1, 1].Text, Grid[1, COL_CHANNEL_TYPE].Text });
+
             Run(() => Grid.PerformCellClick(1, 2), f => Script<ChannelDetailsForm>(f, c =>
             {
                 FormHarness.Field<RadioButton>(c, "rbSerial").Checked = true;
@@ -293,12 +303,10 @@ namespace MultiF63xx.Tests
         public void ChannelDetailsGetsAndSetsTheIpAddressAndUpdatesAndGetsTheKeyCode()
         {
             AddRow(false);
-            m_oSim.Simulator.Address = System.Net.IPAddress.Loopback;
             string sKeyCode = null, sGot = null;
 
             Run(() => Grid.PerformCellClick(1, 2), f => Script<ChannelDetailsForm>(f, c =>
             {
-                FormHarness.Field<RadioButton>(c, "rbEthernet").Checked = true;
                 Press(c, "btnIpGet");
                 sGot = Octets(c, "iIPAddr{0}") + "/" + Octets(c, "iIPMask{0}") + "/" + Octets(c, "iPGateway{0}");
                 TextBox oKeyCode = FormHarness.Field<TextBox>(c, "txtKeyCode");
@@ -351,7 +359,6 @@ namespace MultiF63xx.Tests
 
             Run(() => Grid.PerformCellClick(1, 2), f => Script<ChannelDetailsForm>(f, c =>
             {
-                FormHarness.Field<RadioButton>(c, "rbEthernet").Checked = true;
                 Press(c, "btnBrowse");
                 Press(c, "btnVerify");
                 Press(c, "btnProgram");
