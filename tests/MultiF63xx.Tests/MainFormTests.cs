@@ -136,13 +136,31 @@ namespace MultiF63xx.Tests
         /// </summary>
         private static void PickInView(GridDataBoundGrid oGrid, int nRow, int nCol, string sValue)
         {
-            DataGridView oView = oGrid.Controls.OfType<DataGridView>().Single();
-            oView.CurrentCell = oView.Rows[nRow - 1].Cells[nCol - 1];
+            DataGridView oView = CurrentInView(oGrid, nRow, nCol);
             FormHarness.Call(oView, "OnCellClick", new DataGridViewCellEventArgs(nCol - 1, nRow - 1));
             ComboBox oCombo = Assert.IsAssignableFrom<ComboBox>(oView.EditingControl);
             Assert.True(oCombo.DroppedDown);
             oCombo.SelectedValue = sValue;
             oCombo.DroppedDown = false;
+        }
+
+        /// <summary>
+        /// Ticks a check box in the grid's view: its content is clicked, as a mouse click does, and the
+        /// messages are pumped until the view has left the edit that the click began.
+        /// </summary>
+        private static void TickInView(GridDataBoundGrid oGrid, int nRow, int nCol)
+        {
+            DataGridView oView = CurrentInView(oGrid, nRow, nCol);
+            FormHarness.Call(oView, "OnCellContentClick", new DataGridViewCellEventArgs(nCol - 1, nRow - 1));
+            Assert.True(FormHarness.Pump(() => !oView.IsCurrentCellInEditMode));
+        }
+
+        /// <summary>Makes a cell of the grid's view current (which selects its row) and returns the view.</summary>
+        private static DataGridView CurrentInView(GridDataBoundGrid oGrid, int nRow, int nCol)
+        {
+            DataGridView oView = oGrid.Controls.OfType<DataGridView>().Single();
+            oView.CurrentCell = oView.Rows[nRow - 1].Cells[nCol - 1];
+            return oView;
         }
 
         private void Click(string sButton, Func<Form, bool> onModal = null)
@@ -235,8 +253,8 @@ namespace MultiF63xx.Tests
                 Assert.True(Grid.PerformCloseDropDown(1, COL_TRANSIENT, bool.TrueString));
                 Assert.Same(FormHarness.Field<DataTable>(Form, "_TransientTypeTable"), Grid[1, COL_TRANSIENT_TYPE].DataSource);
                 Assert.True(Grid.PerformCloseDropDown(1, COL_TRANSIENT_TYPE, "Type_High"));
-                Assert.True(Grid.PerformCellEdit(1, COL_ENABLE, bool.TrueString));
-                Assert.True(Grid.PerformCellEdit(1, COL_ENABLE_BATTERY, bool.TrueString));
+                TickInView(Grid, 1, COL_ENABLE);
+                TickInView(Grid, 1, COL_ENABLE_BATTERY);
             });
             Configurations.InstrumentConfigurationRow row = DataSet.InstrumentConfigurationDataTable.Single();
             Assert.Equal(new object[] { "Bench 1", "127.0.0.1", "F6350", "F6350_6LowI_6I", true, "Type_High", true, true },
@@ -262,6 +280,21 @@ namespace MultiF63xx.Tests
             });
             Assert.Equal(Constants.MAX_CONFIGURATION_COUNT, DataSet.InstrumentConfigurationDataTable.Count);
             Assert.False(Grid.EnableAddNew);
+        }
+
+        [Fact]
+        public void DeleteKeyRemovesTheSelectedInstrumentRow()
+        {
+            AddInstrument("F6300");
+            AddInstrument("F6350");
+            Run(() => FormHarness.Call(CurrentInView(Grid, 1, COL_GIVEN_NAME), "OnKeyDown", new KeyEventArgs(Keys.Delete)));
+            Assert.Equal(1, Grid.Model.RowCount);
+
+            string sSaved = Path.Combine(m_sFolder, "saved.json");
+            Choose("toolStripButtonSaveAs", f => FormHarness.AnswerFileDialog(f, sSaved));
+            ConfigurationDataSet oBack = new ConfigurationDataSet();
+            oBack.LoadDataSet(sSaved);
+            Assert.Equal("Bench 2", oBack.InstrumentConfigurationDataTable.Single().GivenName);
         }
 
         [Fact]

@@ -72,7 +72,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private ComboBox _editingComboBox;
         private object _valueAtBeginEdit;
         private bool _editHandled;
-        private int _deletingRow;
+        private bool _enableRemove = true;
         private SelectionMode _listBoxSelectionMode;
         #endregion
 
@@ -90,18 +90,18 @@ namespace Syncfusion.Windows.Forms.Grid
             _view.AutoGenerateColumns = false;
             _view.AllowUserToResizeRows = false;
             _view.AllowUserToAddRows = false;
+            _view.AllowUserToDeleteRows = false;
             _view.MultiSelect = false;
             _view.SelectionMode = DataGridViewSelectionMode.CellSelect;
             _view.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             _view.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             _view.CellClick += View_CellClick;
+            _view.KeyDown += View_KeyDown;
             _view.KeyUp += View_KeyUp;
             _view.CellBeginEdit += View_CellBeginEdit;
             _view.EditingControlShowing += View_EditingControlShowing;
-            _view.CurrentCellDirtyStateChanged += View_CurrentCellDirtyStateChanged;
+            _view.CellContentClick += View_CellContentClick;
             _view.CellEndEdit += View_CellEndEdit;
-            _view.UserDeletingRow += View_UserDeletingRow;
-            _view.UserDeletedRow += View_UserDeletedRow;
             _view.CellFormatting += View_CellFormatting;
             _view.DataError += View_DataError;
             Controls.Add(_view);
@@ -217,8 +217,8 @@ namespace Syncfusion.Windows.Forms.Grid
         /// <summary>Whether the user may delete rows.</summary>
         public bool EnableRemove
         {
-            get { return _view.AllowUserToDeleteRows; }
-            set { _view.AllowUserToDeleteRows = value; }
+            get { return _enableRemove; }
+            set { _enableRemove = value; }
         }
 
         /// <summary>
@@ -1327,6 +1327,18 @@ namespace Syncfusion.Windows.Forms.Grid
             }
         }
 
+        /// <summary>
+        /// The Delete key on a selected data row goes the way of PerformDeleteRow.
+        /// </summary>
+        private void View_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Delete && !_view.IsCurrentCellInEditMode && _view.SelectedRows.Count > 0)
+            {
+                PerformDeleteRow(_view.SelectedRows[0].Index + 1);
+                e.Handled = true;
+            }
+        }
+
         private void View_KeyUp(object sender, KeyEventArgs e)
         {
             SyncFromView();
@@ -1380,26 +1392,30 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         /// <summary>
-        /// A user tick in a check box: the edit is undone and the tick goes the way of PerformCellEdit
-        /// once the DataGridView's own event is over.
+        /// A user tick in a check box (the click raises CellContentClick with the ticked state both
+        /// in .NET and in Mono, whose check box raises no CurrentCellDirtyStateChanged): the edit is
+        /// undone and the tick goes the way of PerformCellEdit once the DataGridView's own event is over.
         /// </summary>
-        private void View_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void View_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (!_view.IsCurrentCellDirty || _syncingView || !IsHandleCreated ||
-                !(_view.CurrentCell is DataGridViewCheckBoxCell))
+            if (_syncingView || !IsHandleCreated || e.RowIndex < 0 || e.ColumnIndex < 0)
             {
                 return;
             }
-            object edited = _view.CurrentCell.EditedFormattedValue;
+            DataGridViewCell cell = _view.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (!(cell is DataGridViewCheckBoxCell) || cell.ReadOnly)
+            {
+                return;
+            }
+            object edited = cell.EditedFormattedValue;
             string value = edited is bool ? FormatValue(edited) : FormatValue(edited is CheckState && (CheckState)edited == CheckState.Checked);
-            Point address = _view.CurrentCellAddress;
             _editHandled = true;
             BeginInvoke((MethodInvoker)delegate
             {
                 _view.CancelEdit();
                 _view.EndEdit();
-                SetCurrentCell(address.Y + 1, address.X + 1, false);
-                if (IsAddNewRow(address.Y + 1))
+                SetCurrentCell(e.RowIndex + 1, e.ColumnIndex + 1, false);
+                if (IsAddNewRow(e.RowIndex + 1))
                 {
                     AddNewRow();
                 }
@@ -1434,34 +1450,6 @@ namespace Syncfusion.Windows.Forms.Grid
                 }
                 EditCell(value);
             });
-        }
-
-        private void View_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
-        {
-            _deletingRow = e.Row.Index + 1;
-            if (_deletingRow > GetRowCount())
-            {
-                _deletingRow = 0;
-                e.Cancel = true;
-                return;
-            }
-            OnRowsDeleting(new GridRowRangeEventArgs(_deletingRow, _deletingRow));
-        }
-
-        /// <summary>
-        /// The user deleted a data row.
-        /// </summary>
-        private void View_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
-        {
-            int row = _deletingRow;
-            _deletingRow = 0;
-            if (row < 1 || row > GetRowCount())
-            {
-                return;
-            }
-            _list.RemoveAt(row - 1);
-            OnRowsDeleted(new GridRowRangeEventArgs(row, row));
-            RefreshCells();
         }
 
         #endregion
