@@ -185,6 +185,16 @@ namespace MultiF63xx.Tests
             });
         }
 
+        /// <summary>Saves the session through File > Save As and reads the file back.</summary>
+        private ConfigurationDataSet SaveAsAndReadBack()
+        {
+            string sSaved = Path.Combine(m_sFolder, "saved.json");
+            Choose("toolStripButtonSaveAs", f => FormHarness.AnswerFileDialog(f, sSaved));
+            ConfigurationDataSet oBack = new ConfigurationDataSet();
+            oBack.LoadDataSet(sSaved);
+            return oBack;
+        }
+
         private string WriteSession()
         {
             ConfigurationDataSet oSession = new ConfigurationDataSet();
@@ -223,11 +233,7 @@ namespace MultiF63xx.Tests
             Assert.Equal("Off", Grid[1, COL_STATUS].Text);
             Assert.Equal(6, Details.Model.RowCount);
 
-            string sSaved = Path.Combine(m_sFolder, "saved.json");
-            Choose("toolStripButtonSaveAs", f => FormHarness.AnswerFileDialog(f, sSaved));
-            ConfigurationDataSet oBack = new ConfigurationDataSet();
-            oBack.LoadDataSet(sSaved);
-            Configurations.InstrumentConfigurationRow row = oBack.InstrumentConfigurationDataTable.Single();
+            Configurations.InstrumentConfigurationRow row = SaveAsAndReadBack().InstrumentConfigurationDataTable.Single();
             Assert.Equal(new[] { "Bench A", "F6300", "F6300_6I", "Off" }, new[] { row.GivenName, row.InstrumentType, row.Sources, row.Status });
         }
 
@@ -289,12 +295,7 @@ namespace MultiF63xx.Tests
             AddInstrument("F6350");
             Run(() => FormHarness.Call(CurrentInView(Grid, 1, COL_GIVEN_NAME), "OnKeyDown", new KeyEventArgs(Keys.Delete)));
             Assert.Equal(1, Grid.Model.RowCount);
-
-            string sSaved = Path.Combine(m_sFolder, "saved.json");
-            Choose("toolStripButtonSaveAs", f => FormHarness.AnswerFileDialog(f, sSaved));
-            ConfigurationDataSet oBack = new ConfigurationDataSet();
-            oBack.LoadDataSet(sSaved);
-            Assert.Equal("Bench 2", oBack.InstrumentConfigurationDataTable.Single().GivenName);
+            Assert.Equal("Bench 2", SaveAsAndReadBack().InstrumentConfigurationDataTable.Single().GivenName);
         }
 
         [Fact]

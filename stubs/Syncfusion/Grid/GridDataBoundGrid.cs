@@ -1365,7 +1365,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
         /// <summary>
         /// A user choice in a combo box: the edit is undone and the choice goes the way of
-        /// PerformCloseDropDown once the DataGridView's own event is over.
+        /// PerformCloseDropDown once the DataGridView's own event is over (PostUserEdit).
         /// </summary>
         private void EditingComboBox_DropDownClosed(object sender, EventArgs e)
         {
@@ -1378,17 +1378,7 @@ namespace Syncfusion.Windows.Forms.Grid
             string value = FormatValue(choice);
             Point address = _view.CurrentCellAddress;
             _editHandled = true;
-            BeginInvoke((MethodInvoker)delegate
-            {
-                _view.CancelEdit();
-                _view.EndEdit();
-                SetCurrentCell(address.Y + 1, address.X + 1, false);
-                if (IsAddNewRow(address.Y + 1))
-                {
-                    AddNewRow();
-                }
-                CloseDropDown(value);
-            });
+            PostUserEdit(address.Y + 1, address.X + 1, value, true, CloseDropDown);
         }
 
         /// <summary>
@@ -1410,17 +1400,7 @@ namespace Syncfusion.Windows.Forms.Grid
             object edited = cell.EditedFormattedValue;
             string value = edited is bool ? FormatValue(edited) : FormatValue(edited is CheckState && (CheckState)edited == CheckState.Checked);
             _editHandled = true;
-            BeginInvoke((MethodInvoker)delegate
-            {
-                _view.CancelEdit();
-                _view.EndEdit();
-                SetCurrentCell(e.RowIndex + 1, e.ColumnIndex + 1, false);
-                if (IsAddNewRow(e.RowIndex + 1))
-                {
-                    AddNewRow();
-                }
-                EditCell(value);
-            });
+            PostUserEdit(e.RowIndex + 1, e.ColumnIndex + 1, value, true, EditCell);
         }
 
         /// <summary>
@@ -1438,17 +1418,28 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 return;
             }
-            string value = FormatValue(typed);
-            int row = e.RowIndex + 1;
-            int col = e.ColumnIndex + 1;
+            PostUserEdit(e.RowIndex + 1, e.ColumnIndex + 1, FormatValue(typed), false, EditCell);
+        }
+
+        /// <summary>
+        /// Once the DataGridView's own event is over: undoes the view's edit (when asked), moves the
+        /// current cell to the edited one, adds the add-new row to the list, then saves the value.
+        /// </summary>
+        private void PostUserEdit(int row, int col, string value, bool undoViewEdit, Action<string> save)
+        {
             BeginInvoke((MethodInvoker)delegate
             {
+                if (undoViewEdit)
+                {
+                    _view.CancelEdit();
+                    _view.EndEdit();
+                }
                 SetCurrentCell(row, col, false);
                 if (IsAddNewRow(row))
                 {
                     AddNewRow();
                 }
-                EditCell(value);
+                save(value);
             });
         }
 
