@@ -1360,22 +1360,22 @@ namespace Syncfusion.Windows.Forms.Grid
             if (_editingComboBox != null)
             {
                 _editingComboBox.DropDownClosed += EditingComboBox_DropDownClosed;
+                SelectChoice(_editingComboBox, FormatValue(_view.CurrentCell.Value));
             }
         }
 
         /// <summary>
-        /// A user choice in a combo box: the edit is undone and the choice goes the way of
-        /// PerformCloseDropDown once the DataGridView's own event is over (PostUserEdit).
+        /// A user choice in a combo box (a value other than the cell's own): the edit is undone and
+        /// the choice goes the way of PerformCloseDropDown once the DataGridView's own event is over
+        /// (PostUserEdit). A list closed on the cell's own value changes nothing.
         /// </summary>
         private void EditingComboBox_DropDownClosed(object sender, EventArgs e)
         {
-            ComboBox comboBox = (ComboBox)sender;
-            if (comboBox.SelectedIndex < 0 || !IsHandleCreated)
+            string value = GetChoice((ComboBox)sender);
+            if (value == null || value == FormatValue(_valueAtBeginEdit) || !IsHandleCreated)
             {
                 return;
             }
-            object choice = string.IsNullOrEmpty(comboBox.ValueMember) ? comboBox.SelectedItem : comboBox.SelectedValue;
-            string value = FormatValue(choice);
             Point address = _view.CurrentCellAddress;
             _editHandled = true;
             PostUserEdit(address.Y + 1, address.X + 1, value, true, CloseDropDown);
@@ -1418,7 +1418,58 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 return;
             }
-            PostUserEdit(e.RowIndex + 1, e.ColumnIndex + 1, FormatValue(typed), false, EditCell);
+            if (!(_view.Rows[e.RowIndex].Cells[e.ColumnIndex] is DataGridViewComboBoxCell))
+            {
+                PostUserEdit(e.RowIndex + 1, e.ColumnIndex + 1, FormatValue(typed), false, EditCell);
+                return;
+            }
+            // The view holds what its combo box shows (on Mono the display text): the choice is the
+            // list's value, chosen by keys; a list left on the cell's own value changes nothing, and
+            // the view shows the stored value again.
+            string choice = GetChoice(_editingComboBox);
+            if (choice == null || choice == FormatValue(_valueAtBeginEdit))
+            {
+                BeginInvoke((MethodInvoker)RefreshCells);
+                return;
+            }
+            PostUserEdit(e.RowIndex + 1, e.ColumnIndex + 1, choice, false, CloseDropDown);
+        }
+
+        /// <summary>
+        /// The value (ValueMember, or the item itself) of the combo box's selected item, as text;
+        /// null when none is selected.
+        /// </summary>
+        private static string GetChoice(ComboBox comboBox)
+        {
+            return comboBox == null || comboBox.SelectedIndex < 0 ? null : GetItemValue(comboBox, comboBox.SelectedItem);
+        }
+
+        private static string GetItemValue(ComboBox comboBox, object item)
+        {
+            PropertyDescriptor valueProperty = string.IsNullOrEmpty(comboBox.ValueMember)
+                ? null
+                : TypeDescriptor.GetProperties(item).Find(comboBox.ValueMember, true);
+            return FormatValue(valueProperty != null ? valueProperty.GetValue(item) : item);
+        }
+
+        /// <summary>
+        /// Selects the item whose value is value, or none when the list does not hold it.
+        /// </summary>
+        private static void SelectChoice(ComboBox comboBox, string value)
+        {
+            int index = -1;
+            for (int i = 0; i < comboBox.Items.Count && index < 0; i++)
+            {
+                if (GetItemValue(comboBox, comboBox.Items[i]) == value)
+                {
+                    index = i;
+                }
+            }
+            // Mono's bound combo box can fall back to its first item when it leaves another: twice holds.
+            for (int tries = 0; tries < 2 && comboBox.SelectedIndex != index; tries++)
+            {
+                comboBox.SelectedIndex = index;
+            }
         }
 
         /// <summary>
