@@ -1360,7 +1360,7 @@ namespace Syncfusion.Windows.Forms.Grid
             if (_editingComboBox != null)
             {
                 _editingComboBox.DropDownClosed += EditingComboBox_DropDownClosed;
-                SelectChoice(_editingComboBox, FormatValue(_view.CurrentCell.Value));
+                SelectChoice(_editingComboBox, FormatValue(_valueAtBeginEdit));
             }
         }
 
@@ -1372,7 +1372,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private void EditingComboBox_DropDownClosed(object sender, EventArgs e)
         {
             string value = GetChoice((ComboBox)sender);
-            if (value == null || value == FormatValue(_valueAtBeginEdit) || !IsHandleCreated)
+            if (value == null || !IsHandleCreated)
             {
                 return;
             }
@@ -1427,7 +1427,7 @@ namespace Syncfusion.Windows.Forms.Grid
             // list's value, chosen by keys; a list left on the cell's own value changes nothing, and
             // the view shows the stored value again.
             string choice = GetChoice(_editingComboBox);
-            if (choice == null || choice == FormatValue(_valueAtBeginEdit))
+            if (choice == null)
             {
                 BeginInvoke((MethodInvoker)RefreshCells);
                 return;
@@ -1437,11 +1437,12 @@ namespace Syncfusion.Windows.Forms.Grid
 
         /// <summary>
         /// The value (ValueMember, or the item itself) of the combo box's selected item, as text;
-        /// null when none is selected.
+        /// null when none is selected or it is the cell's own value.
         /// </summary>
-        private static string GetChoice(ComboBox comboBox)
+        private string GetChoice(ComboBox comboBox)
         {
-            return comboBox == null || comboBox.SelectedIndex < 0 ? null : GetItemValue(comboBox, comboBox.SelectedItem);
+            string value = comboBox == null || comboBox.SelectedIndex < 0 ? null : GetItemValue(comboBox, comboBox.SelectedItem);
+            return value == FormatValue(_valueAtBeginEdit) ? null : value;
         }
 
         private static string GetItemValue(ComboBox comboBox, object item)
