@@ -205,10 +205,6 @@ namespace MultiF63xxController
 
         private void btnIPSet_Click(object sender, EventArgs e)
         {
-            // Here the Get/Set fields are captured before the channel is validated. Get does this
-            // after validation.
-            GetSetAddressData();
-
             if (!IsChannelNameValid())
             {
                 MessageBox.Show(SR.MsgChannelMissing);
@@ -221,6 +217,7 @@ namespace MultiF63xxController
 
             _InstSetupInfo.EnumOperationType = EOperationType.Set_IP_Address;
 
+            GetSetAddressData();
             ExecuteGetSetIpAddress();
         }
 
@@ -321,14 +318,8 @@ namespace MultiF63xxController
 
 		private void InitializeChannelInInstInfo()
 		{
-			// An existing ChannelName is kept, so the key code and firmware buttons reuse whatever
-			// channel is already in _InstSetupInfo. Only GetSetAddressData rewrites it on every
-			// call.
-			if (string.IsNullOrEmpty(_InstSetupInfo.ChannelName) == false)
-			{
-				return;
-			}
-
+			// The channel is taken from the current selection on every call, so the key code and
+			// firmware buttons reach the port or address chosen now.
 			if (!IsChannelNameValid())
 			{
 				return;
@@ -566,7 +557,7 @@ namespace MultiF63xxController
 			}
 			else
 			{
-				comboBoxSerialPort.Select(0, length - 1);
+				comboBoxSerialPort.Select(0, length);
 			}
 
 			comboBoxSerialPort.Focus();

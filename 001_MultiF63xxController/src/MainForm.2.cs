@@ -233,6 +233,7 @@ namespace MultiF63xxController
                             gdbgInstConfig[e.RowIndex, _colCommunication].Text = frmChannelDetail.SelectedSerialPort;
                         }
                     }
+                    frmChannelDetail.Dispose();
                     //Resume Updating
                     gdbgInstConfig.EndUpdate();
 
@@ -279,6 +280,7 @@ namespace MultiF63xxController
 
                         DisplayConfigDetailData(oConfigRow);
                     }
+                    frmStreamDetail.Dispose();
                 }
             }
             catch (Exception ex)
@@ -493,19 +495,21 @@ namespace MultiF63xxController
         private void gdbgInstConfig_RowsDeleting(object sender, GridRowRangeEventArgs e)
         {
             //Make sure that this is not header row, Footer is             
-            int rowIndex = e.From;
-            int nConfigId = -1;
-            // The row's config id is read while the row still exists, so this must run before
-            // deletion. Rows without an id, such as new unsaved rows, have no channel to remove.
-            if (rowIndex > 0 &&
-                rowIndex <= gdbgInstConfig.Model.RowCount &&
-                !gdbgInstConfig[rowIndex, _colInstConfigId].Text.Equals(String.Empty))
+            for (int rowIndex = e.From; rowIndex <= e.To; rowIndex++)
             {
-                nConfigId = Convert.ToInt32(gdbgInstConfig[rowIndex, _colInstConfigId].Text);
-                //remove from coordinator
-                if (_CommunicationManager != null)
+                int nConfigId = -1;
+                // The row's config id is read while the row still exists, so this must run before
+                // deletion. Rows without an id, such as new unsaved rows, have no channel to remove.
+                if (rowIndex > 0 &&
+                    rowIndex <= gdbgInstConfig.Model.RowCount &&
+                    !gdbgInstConfig[rowIndex, _colInstConfigId].Text.Equals(String.Empty))
                 {
-                    _CommunicationManager.RemoveChannel(nConfigId);
+                    nConfigId = Convert.ToInt32(gdbgInstConfig[rowIndex, _colInstConfigId].Text);
+                    //remove from coordinator
+                    if (_CommunicationManager != null)
+                    {
+                        _CommunicationManager.RemoveChannel(nConfigId);
+                    }
                 }
             }
         }
@@ -625,8 +629,8 @@ namespace MultiF63xxController
         {
             int scroll = 0;
             InstrumentConfigurationRow configRow = null;
-            // The loop stops at RowCount minus 1, so the last grid row is not renumbered.
-            for (int rowIndex = 1; rowIndex < gdbgInstConfig.Model.RowCount; rowIndex++)
+            // Every data row, 1 to RowCount, is renumbered.
+            for (int rowIndex = 1; rowIndex <= gdbgInstConfig.Model.RowCount; rowIndex++)
             {
                 configRow = GetInstConfigDataRow(rowIndex);
 

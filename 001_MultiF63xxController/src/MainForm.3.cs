@@ -544,13 +544,13 @@ namespace MultiF63xxController
                 else
                 {
                     MessageBox.Show(LocalizedStrings.SR.MsgInvalidBatteryAmplitude);
-                    ((TextBox)sender).Focus();
+                    e.Cancel = true;
                 }
             }
             catch (Exception err)
             {
                 MessageBox.Show(LocalizedStrings.SR.MsgInvalidBatteryAmplitude + " " + err.Message);
-                ((TextBox)sender).Focus();
+                e.Cancel = true;
             }
         }
 
@@ -636,14 +636,13 @@ namespace MultiF63xxController
                 if (bmRow != null)
                 {
                     bmRow.SelectVariableAmplitude = false;
-                    // The save result is not used, and exceptions are swallowed, so a failed save
-                    // leaves the UI showing preset mode.
+                    // A failed lookup or save is shown in a message box.
                     _configurationDs.SaveBatteryAmplitudeRow(instConfigRow, bmRow);
                 }
             }
             catch (Exception ei)
             {
-                string err = ei.Message;
+                MessageBox.Show(ei.ToString());
             }
         }
 
@@ -663,7 +662,7 @@ namespace MultiF63xxController
             }
             catch (Exception ei)
             {
-                string err = ei.Message;
+                MessageBox.Show(ei.ToString());
             }
         }
 
@@ -707,7 +706,7 @@ namespace MultiF63xxController
                     if (bmRow != null)
                     {
                         // The preset is parsed from the combo text, so an empty entry throws here
-                        // and is dropped in the catch.
+                        // and the catch shows it.
                         bmRow.PreSetAmplitude = Convert.ToInt32(comboBoxBatteryPreSet.Text);
                         bmRow.SelectVariableAmplitude = false;
                         _configurationDs.SaveBatteryAmplitudeRow(instConfigRow, bmRow);
@@ -716,7 +715,7 @@ namespace MultiF63xxController
             }
             catch (Exception ex)
             {
-                string err = ex.Message;
+                MessageBox.Show(ex.ToString());
             }
         }
 

@@ -439,9 +439,8 @@ namespace MultiF63xxController
 
                     int confidInGrid = 0;
 
-                    // This search stops before the last row. A channel on the final grid row is
-                    // not found and its status is left as it was.
-                    for (int j = 1; j < this.gdbgInstConfig.Model.RowCount; j++)
+                    // Every data row, 1 to RowCount, is searched.
+                    for (int j = 1; j <= this.gdbgInstConfig.Model.RowCount; j++)
                     {
                         if (!this.gdbgInstConfig[j, _colInstConfigId].Text.Equals(string.Empty))
                         {

@@ -182,12 +182,14 @@ namespace MultiF63xxController
             string productType = LocalizedStrings.SR.MsgProductType;
             ConfigAboutBox about = new ConfigAboutBox(message, productType);
             about.ShowDialog(this);
+            about.Dispose();
         }
 
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OptionsDialog oDialog = new OptionsDialog();
             oDialog.ShowDialog(this);
+            oDialog.Dispose();
         }
         #endregion
 

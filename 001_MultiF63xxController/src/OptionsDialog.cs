@@ -31,6 +31,11 @@ namespace MultiF63xxController
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            // The browse handlers wrote straight into Settings.Default, so the folders read on load
+            // are put back.
+            MultiF63xxController.Properties.Settings.Default.LoadPath = _loadPath;
+            MultiF63xxController.Properties.Settings.Default.SavePath = _savePath;
+            MultiF63xxController.Properties.Settings.Default.LogPath = _logPath;
             this.Close();
         }
 
@@ -109,6 +114,7 @@ namespace MultiF63xxController
                     MultiF63xxController.Properties.Settings.Default.LoadPath = fbDialog.SelectedPath;
                 }
             }
+            fbDialog.Dispose();
         }
 
         /// <summary>
@@ -134,6 +140,7 @@ namespace MultiF63xxController
                     MultiF63xxController.Properties.Settings.Default.SavePath = fbDialog.SelectedPath;
                 }
             }
+            fbDialog.Dispose();
         }
 
         /// <summary>
@@ -159,6 +166,7 @@ namespace MultiF63xxController
                     MultiF63xxController.Properties.Settings.Default.LogPath = fbDialog.SelectedPath;
                 }
             }
+            fbDialog.Dispose();
         }
 
         private void InitializeLiterals()

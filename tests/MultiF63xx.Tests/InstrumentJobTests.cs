@@ -303,7 +303,7 @@ namespace MultiF63xx.Tests
         public void ChannelDetailsGetsAndSetsTheIpAddressAndUpdatesAndGetsTheKeyCode()
         {
             AddRow(false);
-            string sKeyCode = null, sGot = null;
+            string sKeyCode = null, sGot = null, sLog = null;
 
             Run(() => Grid.PerformCellClick(1, 2), f => Script<ChannelDetailsForm>(f, c =>
             {
@@ -316,6 +316,13 @@ namespace MultiF63xx.Tests
                 Press(c, "btnKeyCodeGet");
                 sKeyCode = oKeyCode.Text;
 
+                // A key code asked of a serial port that is not there must go to that port; the
+                // row's network channel is then chosen again, and the next operation goes to it.
+                FormHarness.Field<RadioButton>(c, "rbSerial").Checked = true;
+                FormHarness.Field<ComboBox>(c, "comboBoxSerialPort").Text = "COM3";
+                Press(c, "btnKeyCodeGet");
+                FormHarness.Field<RadioButton>(c, "rbEthernet").Checked = true;
+                sLog = FormHarness.Field<TextBox>(c, "txtF6ToolsLog").Text;
                 Octets(c, "iIPAddr{0}", "10.1.2.3");
                 Octets(c, "iIPMask{0}", "255.255.0.0");
                 Octets(c, "iPGateway{0}", "10.1.0.1");
@@ -326,6 +333,7 @@ namespace MultiF63xx.Tests
             Assert.Equal("ABCD-1234", m_oSim.Simulator.KeyCode);
             Assert.Equal("ABCD-1234", sKeyCode);
             Assert.Equal("127.0.0.1/255.255.255.0/192.168.0.1", sGot);
+            Assert.Contains(Helpers.BuildFormattedString(DataLibSR.MsgOpenCommunication, "COM3"), sLog);
             Assert.Equal(new[] { "10.1.2.3", "255.255.0.0", "10.1.0.1" },
                 new[] { m_oSim.Simulator.Address, m_oSim.Simulator.NetMask, m_oSim.Simulator.Gateway }.Select(a => a.ToString()));
             Assert.Contains(m_asModals, m => m.Contains(SR.MsgPleaseReboot));
