@@ -46,9 +46,9 @@ namespace Obsaro.F6.Protocol
 					{
 						bool bIsSoftCorrect;
 						rawResponse = oChannel.Read(out bIsSoftCorrect, m_iExtraTimeout);
-						// A missing or soft-incorrect reply stops the read attempts; if a reply
-						// came back it is still kept and used even when not soft-correct.
-						if (rawResponse == null || !bIsSoftCorrect)
+						// A missing or soft-correct reply stops the read attempts; a reply that is
+						// not soft-correct is read past, but kept if it is the last one read.
+						if (rawResponse == null || bIsSoftCorrect)
 							break;
 					}
 					if (rawResponse != null)

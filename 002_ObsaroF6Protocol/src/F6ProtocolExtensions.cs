@@ -252,8 +252,7 @@ namespace Obsaro.F6.Protocol
 
 		protected override void DeserializeResponse(ByteSerializer oSerializer)
 		{
-			// Only one byte is read, although Error is 16 bits wide.
-			Error = oSerializer.ByteDeserializeByte("Error");
+			Error = oSerializer.ByteDeserializeUshort("Error");
 			oSerializer.ByteDeserializeByteArray("Reserved", 32);
 		}
 		public ushort Error;

@@ -37,6 +37,15 @@ namespace Obsaro.F6.Protocol
         public string FullModelId;
 
         /// <summary>
+        /// Convert the F6 request data into the low level wire protocol format.
+        /// </summary>
+        protected override void SerializeRequest(ByteSerializer oSerializer)
+        {
+            // A code of 1 requests page 1, the layout read below.
+            oSerializer.ByteSerialize("Code", (short)1);
+        }
+
+        /// <summary>
         /// Convert the low level wire protocol format to the F6 response packet format.
         /// </summary>
         protected override void DeserializeResponse(ByteSerializer oSerializer)

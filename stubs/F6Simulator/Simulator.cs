@@ -459,9 +459,11 @@ namespace F6Simulator
                     return true;
 
                 case EF6CommandNumber.ReadHardwarePresent:
-                    // Always the extended layout: page-0 readers stop after its first fields.
-                    r.ByteDeserializeShort("Code");
-                    WriteExtendedHardware(w, true);
+                    // Code 0 asks for page 0; any other code for page 1, the extended layout.
+                    if (r.ByteDeserializeShort("Code") == 0)
+                        WriteHardwarePage(w, 0);
+                    else
+                        WriteExtendedHardware(w, true);
                     return true;
 
                 case EF6CommandNumber.ReadHardwarePresentWithSlave:

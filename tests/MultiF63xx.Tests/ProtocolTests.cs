@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Obsaro.Communications;
 using Obsaro.Core;
 using Obsaro.F6.Protocol;
+using Obsaro.F6Comm;
 using Xunit;
 
 namespace MultiF63xx.Tests
@@ -28,11 +30,43 @@ namespace MultiF63xx.Tests
             new EchoTest { EchoData = "hello F6" }.Execute(oChannel);
             ReadHardwarePresent oHardware = new ReadHardwarePresent();
             oHardware.Execute(oChannel);
+            ReadHardwarePresentExtended oExtended = new ReadHardwarePresentExtended();
+            oExtended.Execute(oChannel);
             oChannel.Close();
 
             Assert.Equal(EModelId.F6300, oHardware.ModelID);
             Assert.Equal(4711, oHardware.CPUID);
             Assert.Equal("2.1.3", oHardware.FirmwareVersionString);
+            Assert.Equal(new object[] { 1, 4711, "F6300" }, new object[] { oExtended.Page, oExtended.CPUID, oExtended.FullModelId.TrimEnd('\0', ' ') });
+        }
+
+        [Fact]
+        public void StaleReplyIsReadPastToTheReplyOfTheRequest()
+        {
+            m_oSim.Simulator.CpuId = 4711;
+            FChannelNetwork oChannel = m_oSim.OpenChannel();
+            // An echo request whose reply is never read is left waiting on the channel.
+            MemoryStream oStream = new MemoryStream();
+            new EchoTest { EchoData = "stale" }.ByteSerialize(new ByteSerializer(oStream, true));
+            oChannel.Write(oStream.ToArray());
+
+            ReadHardwarePresent oHardware = new ReadHardwarePresent();
+            oHardware.Execute(oChannel);
+            oChannel.Close();
+
+            Assert.Equal(4711, oHardware.CPUID);
+        }
+
+        [Fact]
+        public void FailedMulticastJoinIsTriedAgain()
+        {
+            // An interface address that is not this machine's: the join fails each time it is tried.
+            using (IGMPControl oControl = new IGMPControl(IPAddress.Parse("192.0.2.1")))
+            {
+                IPAddress oGroup = IPAddress.Parse("239.1.2.3");
+                Assert.ThrowsAny<SocketException>(() => oControl.JoinGroup(oGroup, IPAddress.Any));
+                Assert.ThrowsAny<SocketException>(() => oControl.JoinGroup(oGroup, IPAddress.Any));
+            }
         }
 
         [Fact]

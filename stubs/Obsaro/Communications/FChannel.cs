@@ -31,7 +31,7 @@ namespace Obsaro.Communications
         /// <summary>
         /// Waits up to READ_TIMEOUT + iExtraTimeout ms for a reply. Returns null on a timeout,
         /// otherwise the reply with the framing removed and the trailer kept. bIsSoftCorrect is
-        /// false for a reply to use, true for a stale reply that should be discarded.
+        /// true for a reply to this request, false for a stale reply left over from an earlier one.
         /// </summary>
         public abstract byte[] Read(out bool bIsSoftCorrect, int iExtraTimeout);
 

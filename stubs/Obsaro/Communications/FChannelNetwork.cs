@@ -107,7 +107,7 @@ namespace Obsaro.Communications
                 byte[] abReply = new byte[iCount];
                 Array.Copy(abBuffer, abReply, iCount);
                 // A reply that echoes another command is left over from an earlier request.
-                bIsSoftCorrect = (iCount >= 2 && abReply[1] != m_bLastCommand);
+                bIsSoftCorrect = (iCount >= 2 && abReply[1] == m_bLastCommand);
                 return abReply;
             }
         }

@@ -79,6 +79,7 @@ namespace Obsaro.Communications
                 int iRead = 0;
                 while (iRead < abReply.Length)
                     iRead += m_oPort.Read(abReply, iRead, abReply.Length - iRead);
+                bIsSoftCorrect = true;
                 return abReply;
             }
             catch (TimeoutException)

@@ -62,10 +62,10 @@ namespace Obsaro.F6Comm
                 if (cGroup.MulticastIP == null)
                 {
                     cGroup = new IGMPGroup { MulticastIP = oMultiCastIPAddress };
-                    // The entry is listed before the socket call. If SetSocketOption throws, the
-                    // entry stays and DropAll will still try to drop it.
-                    m_cGroups.Add(cGroup);
+                    // The entry is listed only after the socket call. If SetSocketOption throws,
+                    // nothing is listed and a later join tries again.
                     SocketJoin(oMultiCastIPAddress, true);
+                    m_cGroups.Add(cGroup);
                 }
             }
             else
@@ -75,8 +75,8 @@ namespace Obsaro.F6Comm
                 if (cGroup.MulticastIP == null)
                 {
                     cGroup = new IGMPGroup { MulticastIP = oMultiCastIPAddress, SrcIP = oSourceIPAddress };
-                    m_cGroups.Add(cGroup);
                     SocketJoin(oMultiCastIPAddress, oSourceIPAddress, true);
+                    m_cGroups.Add(cGroup);
                 }
             }          
         }
@@ -126,7 +126,7 @@ namespace Obsaro.F6Comm
         /// </summary>
         public void DropAll()
         {
-            foreach (IGMPGroup cGroup in m_cGroups)
+            foreach (IGMPGroup cGroup in m_cGroups.ToArray())
             {
                 if (cGroup.SrcIP == null)
                 {
@@ -136,9 +136,10 @@ namespace Obsaro.F6Comm
                 {
                     SocketJoin(cGroup.MulticastIP, cGroup.SrcIP, false);
                 }
+                m_cGroups.Remove(cGroup);
             }
-            // The list is cleared only after every drop succeeds. An exception in the loop leaves
-            // all entries listed.
+            // Each entry is unlisted once dropped. An exception in the loop leaves only the
+            // entries not yet dropped.
             m_cGroups.Clear();
         }
 
@@ -173,20 +174,21 @@ namespace Obsaro.F6Comm
         public static IPAddress QueryInterface(IPAddress oTarget)
         {
             IPEndPoint cIPEndpoint = new IPEndPoint(oTarget, 0);
-            Socket cSock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-
-            SocketAddress cIn = cIPEndpoint.Serialize();
-            byte[] in_bytes = new byte[cIn.Size];
-            for (int i = 0; i < cIn.Size; i++)
-                in_bytes[i] = cIn[i];
-            // The reply is a socket address of the same size as the request, so it is copied back
-            // into cIn and rebuilt as an endpoint.
-            byte[] out_bytes = new byte[in_bytes.Length];
-            cSock.IOControl(IOControlCode.RoutingInterfaceQuery, in_bytes, out_bytes);
-            for (int i = 0; i < cIn.Size; i++)
-                cIn[i] = out_bytes[i];
-            cIPEndpoint = (IPEndPoint)cIPEndpoint.Create(cIn);
-            return cIPEndpoint.Address;
+            using (Socket cSock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                SocketAddress cIn = cIPEndpoint.Serialize();
+                byte[] in_bytes = new byte[cIn.Size];
+                for (int i = 0; i < cIn.Size; i++)
+                    in_bytes[i] = cIn[i];
+                // The reply is a socket address of the same size as the request, so it is copied
+                // back into cIn and rebuilt as an endpoint.
+                byte[] out_bytes = new byte[in_bytes.Length];
+                cSock.IOControl(IOControlCode.RoutingInterfaceQuery, in_bytes, out_bytes);
+                for (int i = 0; i < cIn.Size; i++)
+                    cIn[i] = out_bytes[i];
+                cIPEndpoint = (IPEndPoint)cIPEndpoint.Create(cIn);
+                return cIPEndpoint.Address;
+            }
         }
     }
 }
