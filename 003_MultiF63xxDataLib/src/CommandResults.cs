@@ -43,9 +43,9 @@ namespace MultiF63xxDataLib
                 return null;
             }
 
-            // Every slot is read, including unused ones, so a slot that is still null throws here;
-            // the result keeps the array's order and length.
-            return SourceDataInfo.Select(x => x.SourceNameInst).ToArray();
+            // Every slot is read, including unused ones; a slot that is still null gives a null
+            // name, so the result keeps the array's order and length.
+            return SourceDataInfo.Select(x => x?.SourceNameInst).ToArray();
         }
 
         /// <summary>
@@ -99,9 +99,9 @@ namespace MultiF63xxDataLib
                 return null;
             }
 
-            // Empty and null names are dropped and repeats are folded into one, so the count can
-            // be smaller than the number of sources.
-            var sourceNames = SourceDataInfo.Select(x => x.SourceNameInst).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToArray();
+            // Unused slots and empty or null names are dropped and repeats are folded into one, so
+            // the count can be smaller than the number of sources.
+            var sourceNames = SourceDataInfo.Select(x => x?.SourceNameInst).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToArray();
             return sourceNames;
         }
 

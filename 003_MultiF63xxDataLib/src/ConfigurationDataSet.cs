@@ -188,12 +188,14 @@ namespace MultiF63xxDataLib
 
         public void DeleteDetails(Configurations.InstrumentConfigurationRow configRow)
         {
-            // Marks every detail row of this configuration for deletion, visiting them in
-            // RowNumber order.
+            // Deletes every detail row of this configuration, visiting them in RowNumber order.
             foreach (Configurations.InstConfigDetailRow detail in _Configurations.InstConfigDetail.Where(detail => detail.InstConfigId == configRow.InstConfigId).OrderBy(detail => detail.RowNumber))
             {
                 detail.Delete();
             }
+            // AcceptChanges removes the deleted rows from the table, so later filters on
+            // InstConfigId do not read a deleted row.
+            InstConfigDetailDataTable.AcceptChanges();
         }
 
         /// <summary>

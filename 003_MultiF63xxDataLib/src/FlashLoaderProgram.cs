@@ -169,8 +169,7 @@ namespace MultiF63xxDataLib
         }
 
         /// <summary>
-        /// Returns false on a transport error, but still tries to parse whatever data the packet
-        /// holds in the finally block.
+        /// Returns false on a transport error or a reply too short to hold the version.
         /// </summary>
         public bool FlashLoaderVersion(FChannel oChannel, BackgroundWorker worker, out PackageVersion oInstrumentVersion)
         {
@@ -186,17 +185,13 @@ namespace MultiF63xxDataLib
                 packet.Length = 0;
                 packet.Data = emptyDataBytes;
                 packet.Execute(oChannel);
+                // A reply of fewer than 38 bytes makes the copy throw, and the catch reports it.
+                oInstrumentVersion = GetInstrumentVersion(packet.Data);
             }
             catch (Exception err)
             {
                 SendStatus(worker, EFlashProgress.Error, err.Message);
                 bResult = false;
-            }
-            finally
-            {
-                // Runs even after an exception; if the reply holds fewer than 38 bytes the copy
-                // throws from here.
-                oInstrumentVersion = GetInstrumentVersion(packet.Data);
             }
 
             return bResult;

@@ -66,6 +66,9 @@ namespace MultiF63xxDataLib
                 case nameof(Battery_125):
                     dValue = 125.0;
                     break;
+                case nameof(Battery_250):
+                    dValue = 250.0;
+                    break;
                 case nameof(Battery_48):
                     dValue = 48.0;
                     break;

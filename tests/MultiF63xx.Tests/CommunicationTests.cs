@@ -282,6 +282,14 @@ namespace MultiF63xx.Tests
                 string sOpenError = string.Format(SR.MsgErrOpenCommunication, LOOPBACK, "\u0001").Split('\u0001')[0];
                 Assert.Contains(Messages, m => m.StartsWith(sOpenError));
                 Assert.Equal(EChannelOpenStatus.Closed, m_oManager.GetChannel(row.InstConfigId).StatusInfo.EnumChannelOpenStatus);
+
+                // A firmware version request that no instrument answers fails and says so.
+                FChannelNetwork oChannel = new FChannelNetwork(LOOPBACK);
+                oChannel.Open();
+                PackageVersion oVersion;
+                Assert.False(new FlashLoaderProgram(oChannel, null, true).FlashLoaderVersion(oChannel, m_oWorker, out oVersion));
+                oChannel.Close();
+                Assert.Contains(m_aoReports, e => e.UserState is FlashStatus && ((FlashStatus)e.UserState).FlashProgress == EFlashProgress.Error);
             }
         }
     }

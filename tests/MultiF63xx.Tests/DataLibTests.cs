@@ -179,7 +179,6 @@ namespace MultiF63xx.Tests
             Assert.DoesNotContain(details, d => d.SourceName == "I9");
 
             ds.DeleteDetails(row);
-            ds.InstConfigDetailDataTable.AcceptChanges();
             Assert.Equal("I_7Pt5", ds.GetConfigDetails(row)[6].SrcRange);
         }
 
@@ -274,8 +273,19 @@ namespace MultiF63xx.Tests
             Assert.Equal("High Range Output", new TransientTypeDataTable().GetStringBasedOnCode("Type_High"));
             Assert.Equal(new[] { "None", "Preset", "Variable" }, new BatteryTypeDataTable().GetAllDataAsStringList());
             Assert.Equal(new[] { "0", "48", "125", "250" }, new Battery_Table().GetAllDataAsStringList());
+            Assert.Equal(250.0, VoltageCurrentConstants.GetVoltageCurrentValue(nameof(VoltageCurrentConstants.Battery_250)));
             Assert.Equal("50/60Hz;4800", new AmplifierInputTable().GetStringBasedOnCode("AmpInput_60Hz_4800"));
             Assert.Throws<ArgumentException>(() => EnumHelper<EF6InstType>.Parse("F6400"));
+        }
+
+        [Fact]
+        public void UniqueSourceNamesSkipUnusedSlotsAndRepeats()
+        {
+            F6MacSourcesAndStatusInfo info = new F6MacSourcesAndStatusInfo();
+            info.SourceDataInfo[0] = new SourceDataInfo { SourceNameInst = "VA" };
+            info.SourceDataInfo[1] = new SourceDataInfo { SourceNameInst = "VA" };
+
+            Assert.Equal(new[] { "VA" }, info.GetUniqueSourcenames());
         }
 
         [Theory]
