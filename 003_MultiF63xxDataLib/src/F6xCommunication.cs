@@ -489,11 +489,7 @@ namespace MultiF63xxDataLib
                 {
                     try
                     {
-                        GetInstrumentIPAddress getAddress = new GetInstrumentIPAddress();
-                        getAddress.Execute(_FChannel);
-                        info.IPAddressString = getAddress.Address.ToString();
-                        info.NetMask = getAddress.NetMask.ToString();
-                        info.GatewayAddressString = getAddress.Gateway.ToString();
+                        ReadInstrumentAddress(info);
                         ReportStatus(worker, Helpers.BuildFormattedString(SR.MsgIPGet, info.IPAddressString));
                         ReportFeedback(worker, info);
                     }
@@ -526,6 +522,7 @@ namespace MultiF63xxDataLib
                         GetKeyCode getKeyCode = new GetKeyCode();
                         getKeyCode.Execute(_FChannel);
                         info.KeyCode = getKeyCode.KeyCode;
+                        ReadInstrumentAddress(info);
                         ReportStatus(worker, Helpers.BuildFormattedString(SR.MsgKeyCodeGet, info.KeyCode));
                         ReportFeedback(worker, info);
                     }
@@ -1098,6 +1095,19 @@ namespace MultiF63xxDataLib
             {
                 worker.ReportProgress(Constants.COMM_INST_FEEDBACK, info);
             }
+        }
+
+        /// <summary>
+        /// Reads the instrument's IP address, mask and gateway into info: the channel dialog writes
+        /// them into its address boxes from every feedback.
+        /// </summary>
+        private void ReadInstrumentAddress(InstSetupInfo info)
+        {
+            GetInstrumentIPAddress getAddress = new GetInstrumentIPAddress();
+            getAddress.Execute(_FChannel);
+            info.IPAddressString = getAddress.Address.ToString();
+            info.NetMask = getAddress.NetMask.ToString();
+            info.GatewayAddressString = getAddress.Gateway.ToString();
         }
 
         #endregion

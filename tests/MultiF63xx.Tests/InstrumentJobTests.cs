@@ -307,14 +307,14 @@ namespace MultiF63xx.Tests
 
             Run(() => Grid.PerformCellClick(1, 2), f => Script<ChannelDetailsForm>(f, c =>
             {
-                Press(c, "btnIpGet");
-                sGot = Octets(c, "iIPAddr{0}") + "/" + Octets(c, "iIPMask{0}") + "/" + Octets(c, "iPGateway{0}");
                 TextBox oKeyCode = FormHarness.Field<TextBox>(c, "txtKeyCode");
                 oKeyCode.Text = "ABCD-1234";
                 Press(c, "btnKeyCodeUpdate");
                 oKeyCode.Text = string.Empty;
                 Press(c, "btnKeyCodeGet");
                 sKeyCode = oKeyCode.Text;
+                Press(c, "btnIpGet");
+                sGot = Octets(c, "iIPAddr{0}") + "/" + Octets(c, "iIPMask{0}") + "/" + Octets(c, "iPGateway{0}");
 
                 // A key code asked of a serial port that is not there must go to that port; the
                 // row's network channel is then chosen again, and the next operation goes to it.
