@@ -544,13 +544,13 @@ namespace MultiF63xxController
                 else
                 {
                     MessageBox.Show(LocalizedStrings.SR.MsgInvalidBatteryAmplitude);
-                    e.Cancel = true;
+                    ((TextBox)sender).Focus();
                 }
             }
             catch (Exception err)
             {
                 MessageBox.Show(LocalizedStrings.SR.MsgInvalidBatteryAmplitude + " " + err.Message);
-                e.Cancel = true;
+                ((TextBox)sender).Focus();
             }
         }
 
