@@ -314,6 +314,18 @@ namespace MultiF63xx.Tests
             Assert.Equal(Constants.MAX_DETAIL_ROWS, aoRows.Length);
             Assert.Equal(new object[] { "VA", Constants.V_150, true }, new object[] { aoRows[0].SourceName, aoRows[0].SrcRange, aoRows[0].SrcOnOff });
             Assert.Equal(new object[] { "VB", Constants.V_75, false }, new object[] { aoRows[1].SourceName, aoRows[1].SrcRange, aoRows[1].SrcOnOff });
+
+            // A row whose SV ID no stream holds any longer gets no stream number from the row above.
+            Configurations.InstrumentConfigurationRow row = DataSet.InstrumentConfigurationDataTable.Single();
+            DataSet.SaveStreamDetailRows(row, 2, "01", "02", "SV_A", "1", "1", "1", "1");
+            DataSet.SaveConfigurationDetailRows(row, 1, Constants.V_150, true, "VA", "F6350_V_3C_75", "SV_A", "VA", "2");
+            DataSet.SaveConfigurationDetailRows(row, 2, Constants.V_75, false, "VB", "F6350_V_3C_75", "SV_OLD", "VB", "2");
+            Run(() =>
+            {
+                FormHarness.Call(Form, "DisplayConfigDetailData", row);
+                Assert.True(Details.PerformCloseDropDown(1, COL_DETAIL_RANGES, Constants.V_300));
+            });
+            Assert.Equal(new[] { "2", string.Empty }, new[] { aoRows[0].StreamRowNumberStr, aoRows[1].StreamRowNumberStr });
         }
 
         [Fact]
