@@ -136,11 +136,10 @@ namespace Obsaro.F6Comm
                 {
                     SocketJoin(cGroup.MulticastIP, cGroup.SrcIP, false);
                 }
+                // Each entry is unlisted once dropped, so an exception in the loop leaves only the
+                // entries not yet dropped.
                 m_cGroups.Remove(cGroup);
             }
-            // Each entry is unlisted once dropped. An exception in the loop leaves only the
-            // entries not yet dropped.
-            m_cGroups.Clear();
         }
 
         /// <summary>
