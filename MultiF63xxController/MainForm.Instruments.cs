@@ -437,7 +437,7 @@ namespace MultiF63xxController
                         enumStatus = this._CommunicationManager.F6xCommunicationChannels[i].StatusInfo.EnumChannelBatteryStatus;
                     }
 
-                    int confidInGrid = 0;
+                    int rowInGrid = 0;
 
                     // Every data row, 1 to RowCount, is searched.
                     for (int j = 1; j <= this.gdbgInstConfig.Model.RowCount; j++)
@@ -446,7 +446,7 @@ namespace MultiF63xxController
                         {
                             if (this._CommunicationManager.F6xCommunicationChannels[i].ConfigRow.InstConfigId.ToString() == this.gdbgInstConfig[j, _colInstConfigId].Text)
                             {
-                                confidInGrid = j;
+                                rowInGrid = j;
                                 break;
                             }
                         }
@@ -454,9 +454,9 @@ namespace MultiF63xxController
 
                     // A value of 0 means no grid row matched. Row 0 is the header, so it can never
                     // be a real match.
-                    if (confidInGrid > 0)
+                    if (rowInGrid > 0)
                     {
-                        SetRowStatus(confidInGrid, enumStatus, enumSourceType, strInstType);
+                        SetRowStatus(rowInGrid, enumStatus, enumSourceType, strInstType);
                     }
                 }
             }
@@ -684,13 +684,13 @@ namespace MultiF63xxController
             {
                 if (!this.gdbgInstConfig[i, this._colSourceStatus].Text.Equals(string.Empty))
                 {
-                    string strAux = this.gdbgInstConfig[i, this._colSourceStatus].Text;
+                    string strStatus = this.gdbgInstConfig[i, this._colSourceStatus].Text;
 
-                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string statusCode = this._StatusDataTable.GetCodeBasedOnString(strStatus);
 
-                    EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
+                    EStatus enumStatus = EnumHelper<EStatus>.Parse(statusCode);
 
-                    if (enumA == EStatus.On)
+                    if (enumStatus == EStatus.On)
                     {
                         bCheck = true;
                         break;
@@ -708,13 +708,13 @@ namespace MultiF63xxController
             {
                 if (!this.gdbgInstConfig[i, this._colBatteryStatus].Text.Equals(string.Empty))
                 {
-                    string strAux = this.gdbgInstConfig[i, this._colBatteryStatus].Text;
+                    string strStatus = this.gdbgInstConfig[i, this._colBatteryStatus].Text;
 
-                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string statusCode = this._StatusDataTable.GetCodeBasedOnString(strStatus);
 
-                    EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
+                    EStatus enumStatus = EnumHelper<EStatus>.Parse(statusCode);
 
-                    if (enumA == EStatus.On)
+                    if (enumStatus == EStatus.On)
                     {
                         bCheck = true;
                         break;
@@ -732,13 +732,13 @@ namespace MultiF63xxController
             {
                 if (!this.gdbgInstConfig[i, this._colSourceStatus].Text.Equals(string.Empty))
                 {
-                    string strAux = this.gdbgInstConfig[i, this._colSourceStatus].Text;
+                    string strStatus = this.gdbgInstConfig[i, this._colSourceStatus].Text;
 
-                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string statusCode = this._StatusDataTable.GetCodeBasedOnString(strStatus);
 
-                    EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
+                    EStatus enumStatus = EnumHelper<EStatus>.Parse(statusCode);
 
-                    if (enumA == EStatus.Error)
+                    if (enumStatus == EStatus.Error)
                     {
                         bCheck = true;
                         break;
@@ -756,13 +756,13 @@ namespace MultiF63xxController
             {
                 if (!this.gdbgInstConfig[i, this._colBatteryStatus].Text.Equals(string.Empty))
                 {
-                    string strAux = this.gdbgInstConfig[i, this._colBatteryStatus].Text;
+                    string strStatus = this.gdbgInstConfig[i, this._colBatteryStatus].Text;
 
-                    string sourceCode = this._StatusDataTable.GetCodeBasedOnString(strAux);
+                    string statusCode = this._StatusDataTable.GetCodeBasedOnString(strStatus);
 
-                    EStatus enumA = EnumHelper<EStatus>.Parse(sourceCode);
+                    EStatus enumStatus = EnumHelper<EStatus>.Parse(statusCode);
 
-                    if (enumA == EStatus.Error)
+                    if (enumStatus == EStatus.Error)
                     {
                         bCheck = true;
                         break;
