@@ -254,7 +254,7 @@ namespace MultiF63xxController
                     gdbgInstConfig.CommitChanges();
 
                     var oConfigRow = GetInstConfigDataRow(e.RowIndex);
-                    InstrumentConfigurationRow oCreateForm = null;
+                    InstrumentConfigurationRow oConfigRowWithSVDetails = null;
 
                     //Determine if previous already
                     if ((e.RowIndex > 1) && (IsSVDetailsDefined(oConfigRow) == false))
@@ -264,14 +264,14 @@ namespace MultiF63xxController
                             var oRow = GetInstConfigDataRow(rowIndex);
                             if (IsSVDetailsDefined(oRow))
                             {
-                                oCreateForm = oRow;
+                                oConfigRowWithSVDetails = oRow;
                                 break;
                             }
                         }
                     }
 
                     //Show Stream Details Form
-                    StreamDetailsForm frmStreamDetail = new StreamDetailsForm(_AmplifierInputTable, _configurationDs, oConfigRow, oCreateForm);
+                    StreamDetailsForm frmStreamDetail = new StreamDetailsForm(_AmplifierInputTable, _configurationDs, oConfigRow, oConfigRowWithSVDetails);
 
                     if (frmStreamDetail.ShowDialog(this) == DialogResult.OK)
                     {

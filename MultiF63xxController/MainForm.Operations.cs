@@ -401,9 +401,9 @@ namespace MultiF63xxController
 
                 if (addresses != null && addresses.Count> 0)
                 {
-                    foreach (string item in addresses)
+                    foreach (string address in addresses)
                     {
-                        AddDiscoveryChannel(channelInfo, item, EChannelType.TcpIp);
+                        AddDiscoveryChannel(channelInfo, address, EChannelType.TcpIp);
                     }
                 }
             }
@@ -426,7 +426,7 @@ namespace MultiF63xxController
 
         private void GetChannelIdentifierDetails(List<DiscoveryChannelInfo> possibleChannels)
         {
-            int iCommChannelIndex = possibleChannels.Count;
+            int iCommChannelCount = possibleChannels.Count;
             if (_CommunicationManager != null)
             {
                 CloseCommunicationChannels();
@@ -441,7 +441,7 @@ namespace MultiF63xxController
             }
             _InstSetupInfo.EnumSourceType = ESourceType.Identifier;
             _InstSetupInfo.EnumOperationType = EOperationType.Discovery;
-            for (int iIndex = 0; iIndex < iCommChannelIndex; iIndex++)
+            for (int iIndex = 0; iIndex < iCommChannelCount; iIndex++)
             {
                 // Channel numbers are 1-based and follow list order. Because DiscoverChannels adds
                 // serial ports before network addresses, serial ports get the lowest numbers.
@@ -739,10 +739,10 @@ namespace MultiF63xxController
             gdbgInstConfig.BeginUpdate();
             gdbgConfigDetails.BeginUpdate();
 
-            bool bIsValid = false;
+            bool bAnyBatteryInvalid = false;
             // Rows that fail the column or instrument-type checks keep their current battery
-            // selection. bIsValid is set when a row fails IsBatteryValid, and that row's battery
-            // is deselected.
+            // selection. bAnyBatteryInvalid is set when a row fails IsBatteryValid, and that row's
+            // battery is deselected.
             for (int iRow = 1; iRow <= gdbgInstConfig.Model.RowCount; iRow++)
             {
                 if (bEnable == false)
@@ -764,7 +764,7 @@ namespace MultiF63xxController
                     }
                     else
                     {
-                        bIsValid = true;
+                        bAnyBatteryInvalid = true;
                         gdbgInstConfig[iRow, _colEnableBattery].Text = Boolean.FalseString;
                     }
                 }
@@ -772,7 +772,7 @@ namespace MultiF63xxController
             gdbgConfigDetails.EndUpdate();
             gdbgInstConfig.EndUpdate();
             gdbgInstConfig.Refresh();
-            if (bIsValid == true)
+            if (bAnyBatteryInvalid == true)
             {
                 MessageBox.Show(LocalizedStrings.SR.MsgBatteryAmplitudeNotSpecified);
             }
