@@ -319,12 +319,12 @@ namespace MultiF63xxController
             // first. Empty cells count as valid.
             for (int i = 1; i <= Constants.MAX_STREAM_DETAIL_ROWS; i++)
             {
-                string text = gdbgStreamDetail[i, col].Text;
-                if (!String.IsNullOrEmpty(text))
+                string macByte = gdbgStreamDetail[i, col].Text;
+                if (!String.IsNullOrEmpty(macByte))
                 {
-                    if (!Helpers.IsHexadecimal(text))
+                    if (!Helpers.IsHexadecimal(macByte))
                     {
-                        MessageBox.Show(Helpers.BuildFormattedString(SR.MsgInvalidHexNumber, i.ToString(), SR.StrMacAddress, text));
+                        MessageBox.Show(Helpers.BuildFormattedString(SR.MsgInvalidHexNumber, i.ToString(), SR.StrMacAddress, macByte));
                         isValid = false;
                     }
 
