@@ -803,7 +803,7 @@ namespace MultiF63xxController
                 gdbgInstConfig.EndUpdate();
 
                 //Configure Battery Amplitude Tab
-                if ((EF6InstType)EnumHelper<EF6InstType>.Parse(newValue) == EF6InstType.F6350)
+                if (EnumHelper<EF6InstType>.Parse(newValue) == EF6InstType.F6350)
                 {
                     CheckForBatteryData();
                     ShowHideBattery(true);
@@ -837,7 +837,7 @@ namespace MultiF63xxController
                 {
                     // Only the F6300 loses its sources when the enhanced rating changes. For every
                     // type, the details are rebuilt from nothing.
-                    if ((EF6InstType)EnumHelper<EF6InstType>.Parse(configRow.InstrumentType) == EF6InstType.F6300)
+                    if (EnumHelper<EF6InstType>.Parse(configRow.InstrumentType) == EF6InstType.F6300)
                     {
                         configRow.Sources = string.Empty;
                         gdbgInstConfig[rowIndex, _colSources].Text = null;
