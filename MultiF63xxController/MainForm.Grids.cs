@@ -220,10 +220,10 @@ namespace MultiF63xxController
                     // unchanged.
                     if (frmChannelDetail.ShowDialog(this) == DialogResult.OK)
                     {
-                        if (frmChannelDetail.EnumChannelType == EChannelType.TCP)
+                        if (frmChannelDetail.EnumChannelType == EChannelType.Ethernet)
                         {
                             gdbgInstConfig[e.RowIndex, _colChannelType].Text = EnumHelper<EChannelType>.
-                                                                               GetName(EChannelType.TCP);
+                                                                               GetName(EChannelType.Ethernet);
                             gdbgInstConfig[e.RowIndex, _colCommunication].Text = frmChannelDetail.SelectedIpAddress;
                         }
                         else if (frmChannelDetail.EnumChannelType == EChannelType.Serial)

@@ -360,8 +360,8 @@ namespace MultiF63xxController
                 return;
             }
 
-            _InstSetupInfo.EnumSourceType = ESourceType.Identifier;
-            _InstSetupInfo.EnumOperationType = EOperationType.Identifier;
+            _InstSetupInfo.EnumSourceType = ESourceType.Any;
+            _InstSetupInfo.EnumOperationType = EOperationType.FillInstrumentIdentifier;
 
             CloseCommunicationChannels();
             ExecuteInstrumentConfiguration();
@@ -389,7 +389,7 @@ namespace MultiF63xxController
             {
                 for (int i = 0; i < possibleSerialPorts.Length; i++)
                 {
-                    AddDiscoveryChannel(channelInfo, possibleSerialPorts[i], EChannelType.SerialPort);
+                    AddDiscoveryChannel(channelInfo, possibleSerialPorts[i], EChannelType.Serial);
                 }
             }
 
@@ -403,7 +403,7 @@ namespace MultiF63xxController
                 {
                     foreach (string address in addresses)
                     {
-                        AddDiscoveryChannel(channelInfo, address, EChannelType.TcpIp);
+                        AddDiscoveryChannel(channelInfo, address, EChannelType.Ethernet);
                     }
                 }
             }
@@ -439,8 +439,8 @@ namespace MultiF63xxController
             {
                 _CommunicationManager = new CommunicationManager();
             }
-            _InstSetupInfo.EnumSourceType = ESourceType.Identifier;
-            _InstSetupInfo.EnumOperationType = EOperationType.Discovery;
+            _InstSetupInfo.EnumSourceType = ESourceType.Any;
+            _InstSetupInfo.EnumOperationType = EOperationType.InstrumentDiscovery;
             for (int iIndex = 0; iIndex < iCommChannelCount; iIndex++)
             {
                 // Channel numbers are 1-based and follow list order. Because DiscoverChannels adds
@@ -541,11 +541,11 @@ namespace MultiF63xxController
                                         // port names must keep that prefix.
                                         if (address.StartsWith("COM"))
                                         {
-                                            ConfigurationRow.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.SerialPort);
+                                            ConfigurationRow.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.Serial);
                                         }
                                         else
                                         {
-                                            ConfigurationRow.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.TcpIp);
+                                            ConfigurationRow.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.Ethernet);
                                         }
                                         ConfigurationRow.Sources = string.Empty;
                                         ConfigurationRow.Transient = false;

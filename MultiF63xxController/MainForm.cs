@@ -515,8 +515,8 @@ namespace MultiF63xxController
                 System.Windows.Forms.MessageBox.Show(LocalizedStrings.SR.MsgNoConfigurations);
                 return;
             }
-            _InstSetupInfo.EnumSourceType = ESourceType.seTypeSource;
-            _InstSetupInfo.EnumOperationType = EOperationType.eotOperationConfigure;
+            _InstSetupInfo.EnumSourceType = ESourceType.Source;
+            _InstSetupInfo.EnumOperationType = EOperationType.ConfigureInstrument;
             ExecuteInstrumentConfiguration();
         }
 
@@ -525,8 +525,8 @@ namespace MultiF63xxController
             // Deactivate-all stops the instrument check timer first. It does not test for an empty
             // table, so it still runs with no configurations.
             instrumentCheckTimer_Stop();
-            _InstSetupInfo.EnumSourceType = ESourceType.seTypeSource;
-            _InstSetupInfo.EnumOperationType = EOperationType.eotOperationDeactivateAll;
+            _InstSetupInfo.EnumSourceType = ESourceType.Source;
+            _InstSetupInfo.EnumOperationType = EOperationType.DeActivateInstrument;
             ExecuteInstrumentConfiguration();
         }
 
@@ -564,15 +564,15 @@ namespace MultiF63xxController
                 System.Windows.Forms.MessageBox.Show(LocalizedStrings.SR.MsgNoConfigurations);
                 return;
             }
-            _InstSetupInfo.EnumSourceType = ESourceType.seTypeBattery;
-            _InstSetupInfo.EnumOperationType = EOperationType.eotOperationConfigure;
+            _InstSetupInfo.EnumSourceType = ESourceType.Battery;
+            _InstSetupInfo.EnumOperationType = EOperationType.ConfigureInstrument;
             ExecuteInstrumentConfiguration();
         }
 
         private void btnAllBattriesOff_Click(object sender, System.EventArgs e)
         {
-            _InstSetupInfo.EnumSourceType = ESourceType.seTypeBattery;
-            _InstSetupInfo.EnumOperationType = EOperationType.eotOperationDeactivateAll;
+            _InstSetupInfo.EnumSourceType = ESourceType.Battery;
+            _InstSetupInfo.EnumOperationType = EOperationType.DeActivateInstrument;
             ExecuteInstrumentConfiguration();
         }
 
