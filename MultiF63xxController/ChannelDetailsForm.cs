@@ -738,7 +738,7 @@ namespace MultiF63xxController
                     // This also copies the instrument's IP address into the channel octets and
                     // _selectedIpAddress. After a Get over a serial port, the Ethernet fields then
                     // hold the address read back.
-                    GetIPAddressString(oInfo);
+                    DisplayIPAddresses(oInfo);
                     if (oInfo.EnumOperationType == EOperationType.Set_IP_Address)
                     {
                         // A new IP address is only reported back here, and the user is asked to
@@ -789,7 +789,7 @@ namespace MultiF63xxController
             }
         }
 
-        private void GetIPAddressString(InstSetupInfo oInfo)
+        private void DisplayIPAddresses(InstSetupInfo oInfo)
         {
             Address ipAddress = new Address(oInfo.IPAddressString);
 
