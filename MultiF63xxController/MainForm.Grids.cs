@@ -627,7 +627,6 @@ namespace MultiF63xxController
 
         private void RenumberChannelNumbers()
         {
-            int scroll = 0;
             InstrumentConfigurationRow configRow = null;
             // Every data row, 1 to RowCount, is renumbered.
             for (int rowIndex = 1; rowIndex <= gdbgInstConfig.Model.RowCount; rowIndex++)

@@ -611,7 +611,6 @@ namespace MultiF63xxController
             {
                 GridRangeInfoList _ranges;
                 gdbgInstConfig.Model.Selections.GetSelectedRanges(out _ranges, true);
-                GridRangeInfoList oldRanges = e.OldRanges;
                 // Row 0 is the header and the active range may be outside the data rows, so detail
                 // and battery data are refreshed only for rows from 1 to RowCount.
                 int intCurrentRow = _ranges.ActiveRange.Top;
