@@ -438,46 +438,46 @@ namespace MultiF63xxController
                     if (rowIndex > 0 &&
                         rowIndex <= gdbgInstConfig.Model.RowCount)
                     {
-                        string strCellValue1 = string.Empty;
+                        string strOldValue = string.Empty;
                         //The old value
-                        strCellValue1 = gdbgInstConfig[rowIndex, colIndex].Text;
-                        string strCellValue2 = string.Empty;
+                        strOldValue = gdbgInstConfig[rowIndex, colIndex].Text;
+                        string strNewValue = string.Empty;
                         //The new value
-                        strCellValue2 = sourceCurCell.Renderer.GetCellValue().ToString();
+                        strNewValue = sourceCurCell.Renderer.GetCellValue().ToString();
 
                         if (colIndex == _colF6Type)
                         {
-                            if (strCellValue1 != strCellValue2)
+                            if (strOldValue != strNewValue)
                             {
                                 // Dependent data is changed before the completeness check, so the
                                 // check sees the updated row.
-                                ChangeDataForF6Type(rowIndex, strCellValue2);
-                                CheckIfDataComplete(rowIndex, colIndex, strCellValue2);
+                                ChangeDataForF6Type(rowIndex, strNewValue);
+                                CheckIfDataComplete(rowIndex, colIndex, strNewValue);
                             }
                         }
                         else if (colIndex == _colSources)
                         {
-                            if (strCellValue1 != strCellValue2)
+                            if (strOldValue != strNewValue)
                             {
                                 ChangeDataForSources(rowIndex);
-                                CheckIfDataComplete(rowIndex, colIndex, strCellValue2);
+                                CheckIfDataComplete(rowIndex, colIndex, strNewValue);
                             }
 
                         }
                         else if (colIndex == _colTransient)
                         {
-                            if (strCellValue1 != strCellValue2)
+                            if (strOldValue != strNewValue)
                             {
                                 ChangeDataForTransient(rowIndex);
-                                CheckIfDataComplete(rowIndex, colIndex, strCellValue2);
+                                CheckIfDataComplete(rowIndex, colIndex, strNewValue);
                             }
                         }
                         else if (colIndex == _colTransientType)
                         {
-                            if (strCellValue1 != strCellValue2)
+                            if (strOldValue != strNewValue)
                             {
                                 ChangeDataForTransientType(rowIndex);
-                                CheckIfDataComplete(rowIndex, colIndex, strCellValue2);
+                                CheckIfDataComplete(rowIndex, colIndex, strNewValue);
                             }
                         }
 
