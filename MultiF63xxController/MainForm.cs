@@ -609,11 +609,11 @@ namespace MultiF63xxController
         {
             try
             {
-                GridRangeInfoList _ranges;
-                gdbgInstConfig.Model.Selections.GetSelectedRanges(out _ranges, true);
+                GridRangeInfoList selectedRanges;
+                gdbgInstConfig.Model.Selections.GetSelectedRanges(out selectedRanges, true);
                 // Row 0 is the header and the active range may be outside the data rows, so detail
                 // and battery data are refreshed only for rows from 1 to RowCount.
-                int intCurrentRow = _ranges.ActiveRange.Top;
+                int intCurrentRow = selectedRanges.ActiveRange.Top;
                 if (intCurrentRow > 0 && intCurrentRow <= gdbgInstConfig.Model.RowCount)
                 {
                     CheckForConfigDetailsData();
