@@ -9,7 +9,7 @@ namespace Obsaro.F6.Protocol
     public class FrontPanelConfiguration : FrontPanelStatusRequest
     {
         public FrontPanelConfiguration()
-            : this(12)
+            : this(MAX_SOURCES)
         { }
 
         public FrontPanelConfiguration(int icSources)
@@ -214,7 +214,7 @@ namespace Obsaro.F6.Protocol
         public bool ButtonPressed;
         public bool SetMode;
         public EFpApplyChangeTo ApplyChangeTo;
-        public bool[] RampSetSource = new bool[12];
+        public bool[] RampSetSource = new bool[MAX_SOURCES];
 
         //response
         public bool AutoSenseOccurred;
@@ -242,7 +242,7 @@ namespace Obsaro.F6.Protocol
 
             this.AutoSenseOccurred = oSerializer.ByteDeserializeBool("AutoSenseOccurred");
             // Always 12 values are read, one per entry in RampSetSource.
-            this.Values = oSerializer.ByteDeserializeIntArray("Values", 12);
+            this.Values = oSerializer.ByteDeserializeIntArray("Values", MAX_SOURCES);
         }
     }
 

@@ -12,7 +12,7 @@ namespace Obsaro.F6.Protocol
         /// Defaults to 12 source names.
         /// </summary>
         public ProtestBasicConfiguration()
-            : this(12)
+            : this(MAX_SOURCES)
         {
         }
 
@@ -111,7 +111,7 @@ namespace Obsaro.F6.Protocol
             // Protocol revision 2 is always sent first. Address fields are 4 bytes each only for
             // IPv4 addresses.
             oSerializer.ByteSerializeAllNamed
-                 ("ProtocolRev", (ushort)2,
+                 ("ProtocolRev", (ushort)CURRENT_PROTOCOL_REVISION,
                   "InputLevelMask", InputLevelMask,
                   "SourceNames", oSerializer.PadStringArray (SourceNames, 4),
                   "UseEnhancedRatingsIfAvailable", UseEnhancedRatingsIfAvailable,

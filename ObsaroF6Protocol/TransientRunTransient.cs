@@ -18,7 +18,7 @@ namespace Obsaro.F6.Protocol
         {
             TrError = oSerializer.ByteDeserializeShortEnum<ETrError>("Error");
             // Any nonzero result code sets the base Error flag.
-            Error = TrError != 0;
+            Error = TrError != ETrError.OK;
         }
     }
 }
