@@ -87,11 +87,7 @@ namespace Obsaro.F6Comm
         /// <param name="oMulticastIPAddress">IP of the multicast group</param>
         private void SocketJoin(IPAddress oMulticastIPAddress, bool bJoin)
         {
-            // Raw option values are cast so one method serves both join and drop.
-            const int ADD_MEMBERSHIP = 12;
-            const int DROP_MEMBERSHIP = 13;
-
-            SocketOptionName eSocketOption = (bJoin == true) ? (SocketOptionName)ADD_MEMBERSHIP : (SocketOptionName)DROP_MEMBERSHIP;
+            SocketOptionName eSocketOption = bJoin ? SocketOptionName.AddMembership : SocketOptionName.DropMembership;
             MulticastOption cMulticastOption = new MulticastOption(oMulticastIPAddress, m_oInterface);
             m_oSocket.SetSocketOption(SocketOptionLevel.IP, eSocketOption, cMulticastOption);
         }
@@ -105,18 +101,13 @@ namespace Obsaro.F6Comm
         /// <param name="bJoin">True to join, false to unjoin</param>
         private void SocketJoin(IPAddress oMulticastIPAddress, IPAddress oSourceIPAddress, bool bJoin)
         {
-            const int ADD_SOURCE_MEMBERSHIP = 15;
-            const int DROP_SOURCE_MEMBERSHIP = 16;
-
             // Option buffer layout: bytes 0-3 group, 4-7 source, 8-11 local interface. Each
             // address is copied as 4 bytes, so all three must be IPv4.
             byte[] cMulticastOption = new byte[12];
             Buffer.BlockCopy(oMulticastIPAddress.GetAddressBytes(), 0, cMulticastOption, 0, 4);
             Buffer.BlockCopy(oSourceIPAddress.GetAddressBytes(), 0, cMulticastOption, 4, 4);
             Buffer.BlockCopy(m_oInterface.GetAddressBytes(), 0, cMulticastOption, 8, 4);
-           // Raw option values are cast because the join and drop variants are picked at run time
-           // from bJoin.
-           SocketOptionName eSocketOption = (bJoin == true) ? (SocketOptionName)ADD_SOURCE_MEMBERSHIP : (SocketOptionName)DROP_SOURCE_MEMBERSHIP;
+           SocketOptionName eSocketOption = bJoin ? SocketOptionName.AddSourceMembership : SocketOptionName.DropSourceMembership;
             m_oSocket.SetSocketOption(SocketOptionLevel.IP, eSocketOption, cMulticastOption);
         }
 
