@@ -84,7 +84,7 @@ namespace Obsaro.F6.Protocol
             base.DeserializeResponse(oSerializer);
             // SourceStatus has exactly NumberOfSources entries, so it can differ in length from
             // SourceNames.
-            this.SourceStatus = oSerializer.ByteDeserializeArray<FpSrcStatus>("SourceStatus", (int)this.NumberOfSources);
+            this.SourceStatus = oSerializer.ByteDeserializeArray<FpSrcStatus>("SourceStatus", this.NumberOfSources);
         }
     }
 

@@ -48,7 +48,7 @@ namespace Obsaro.F6.Protocol
 				"SenseDuration",			SenseDuration,
 				"TimerCount",				(ushort)Timers.Count,
 				"Timers",					Timers,
-				"SourceConfigurationCount",	(ushort)(SourceConfigurations.Count),
+				"SourceConfigurationCount",	(ushort)SourceConfigurations.Count,
 				"SourceConfigurations",		SourceConfigurations,
 				"IsTimerMacro",				IsTimerMacro
 				);

@@ -48,7 +48,7 @@ namespace Obsaro.F6.Protocol
             // request length; IPAddress.Any gives four zero bytes.
             oSerializer.ByteSerializeAllNamed
                 (
-                "Code", (int)0,
+                "Code", 0,
                 "SlaveIP", SlaveIP.GetAddressBytes(),
                 "SlaveSubnetMask", SlaveSubnetMask.GetAddressBytes(),
                 "Reserved", new byte[32]
