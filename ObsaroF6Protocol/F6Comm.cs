@@ -28,8 +28,8 @@ namespace Obsaro.F6.Protocol
 			byte[] abData = oStream.ToArray();
 
 			// Receive response
-			byte[] rawResponse = null;
-			int wrote = -1;
+			byte[] abResponse = null;
+			int iWritten = -1;
 			lock (oChannel)
 			{
 				// Serial channels get one write and one read attempt; other channels get up to two
@@ -40,35 +40,35 @@ namespace Obsaro.F6.Protocol
 				// iTryCount is 1.
 				while (iWriteCount-- >= 0)
 				{				
-					wrote = oChannel.Write(abData);
+					iWritten = oChannel.Write(abData);
 					int iReadCount = iTryCount;
 					while (iReadCount-- >= 0)
 					{
 						bool bIsSoftCorrect;
-						rawResponse = oChannel.Read(out bIsSoftCorrect, m_iExtraTimeout);
+						abResponse = oChannel.Read(out bIsSoftCorrect, m_iExtraTimeout);
 						// A missing or soft-correct reply stops the read attempts; a reply that is
 						// not soft-correct is read past, but kept if it is the last one read.
-						if (rawResponse == null || bIsSoftCorrect)
+						if (abResponse == null || bIsSoftCorrect)
 							break;
 					}
-					if (rawResponse != null)
+					if (abResponse != null)
 						break;               // success
 				}
 			}
 			// Both write attempts yielded no reply, so the transaction fails with a timeout.
-			if (rawResponse == null)
+			if (abResponse == null)
 			{
 				LogHelper.Throw(new TimeoutException(), this);
 				return;
 			}
-			ByteSerializer oDeserializer = new ByteSerializer(new MemoryStream(rawResponse), true);
+			ByteSerializer oDeserializer = new ByteSerializer(new MemoryStream(abResponse), true);
 			// Body is parsed before CheckResponse so the channel check sees the stream positioned
 			// at the trailing checksum or CRC.
 			this.ByteDeserialize(oDeserializer);
 			oDeserializer.Indent();
 			// The byte count returned by Write is passed on so the channel can check the reply
 			// against the request.
-			oChannel.CheckResponse(oDeserializer, wrote);
+			oChannel.CheckResponse(oDeserializer, iWritten);
 			oDeserializer.Outdent();
 			oDeserializer.Newline();
 			oDeserializer.DeserializeDone();

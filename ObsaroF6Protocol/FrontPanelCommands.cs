@@ -1143,15 +1143,15 @@ namespace Obsaro.F6.Protocol
 
         protected override void DeserializeResponse(ByteSerializer oSerializer)
         {
-            int hours = oSerializer.ByteDeserializeShort("Hour");
+            int iHours = oSerializer.ByteDeserializeShort("Hour");
             short sMinAndSec = oSerializer.ByteDeserializeShort("MinutesAndSeconds");
             // Integer division and remainder by 100 split the packed value; a reading of 509
             // becomes 5 minutes and 9 seconds.
-            int minutes = sMinAndSec / 100;
-            int seconds = sMinAndSec % 100;
+            int iMinutes = sMinAndSec / 100;
+            int iSeconds = sMinAndSec % 100;
             // Minutes and seconds share one short as MMSS, so 1234 gives 12 minutes and 34
             // seconds; the message has no milliseconds, so TimeOfDay is always whole seconds.
-            this.TimeOfDay = new TimeSpan(hours, minutes, seconds); // no field for milliseconds
+            this.TimeOfDay = new TimeSpan(iHours, iMinutes, iSeconds); // no field for milliseconds
         }
     }
 }

@@ -167,15 +167,15 @@ namespace Obsaro.F6Comm
             using (Socket cSock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
             {
                 SocketAddress cIn = cIPEndpoint.Serialize();
-                byte[] in_bytes = new byte[cIn.Size];
+                byte[] abIn = new byte[cIn.Size];
                 for (int i = 0; i < cIn.Size; i++)
-                    in_bytes[i] = cIn[i];
+                    abIn[i] = cIn[i];
                 // The reply is a socket address of the same size as the request, so it is copied
                 // back into cIn and rebuilt as an endpoint.
-                byte[] out_bytes = new byte[in_bytes.Length];
-                cSock.IOControl(IOControlCode.RoutingInterfaceQuery, in_bytes, out_bytes);
+                byte[] abOut = new byte[abIn.Length];
+                cSock.IOControl(IOControlCode.RoutingInterfaceQuery, abIn, abOut);
                 for (int i = 0; i < cIn.Size; i++)
-                    cIn[i] = out_bytes[i];
+                    cIn[i] = abOut[i];
                 cIPEndpoint = (IPEndPoint)cIPEndpoint.Create(cIn);
                 return cIPEndpoint.Address;
             }
