@@ -1,5 +1,4 @@
 using System;
-using Obsaro.F6.Protocol;
 using Obsaro.Core;
 
 namespace Obsaro.F6.Protocol
