@@ -1,7 +1,7 @@
 namespace MultiF63xxDataLib
 {
-    // Where 001 and 003 use two names for one thing, the second name is declared as an alias of
-    // the first, with the same value. The first name of each family is the one that is stored in
+    // Where two names are used for one thing, the second name is declared as an alias of the
+    // first, with the same value. The first name of each family is the one that is stored in
     // the data set and that EnumHelper.GetName returns.
 
     /// <summary>
