@@ -56,8 +56,7 @@ namespace MultiF63xxDataLib
                 // below or the checksum comparison fails.
                 while (uiBytesRead < 116)
                 {
-                    UInt32 aRead = BitConverter.ToUInt32(reader.ReadBytes(Constants.BYTES_IN_LONGWORD), 0);
-                    uiChecksumCal += aRead;
+                    uiChecksumCal += BitConverter.ToUInt32(reader.ReadBytes(Constants.BYTES_IN_LONGWORD), 0);
                     uiBytesRead += Constants.BYTES_IN_LONGWORD;
                 }
 
@@ -209,7 +208,7 @@ namespace MultiF63xxDataLib
 
             if (worker != null)
             {
-                worker.ReportProgress((int)Constants.COMM_INST_STATUS, flashStatus);
+                worker.ReportProgress(Constants.COMM_INST_STATUS, flashStatus);
             }
         }
 
@@ -320,13 +319,12 @@ namespace MultiF63xxDataLib
 
                 //ProAct_ReadChecksum
                 UInt32 uiCalcChecksum;
-                uint uiChecksumIndex = 0;
                 uiCalcChecksum = 0;
                 byte[] bytes4 = new byte[4];
                 // The local checksum sums big-endian 32-bit words, padding a final partial word
                 // with zeros; for example 6 bytes give two words, the second holding two data
                 // bytes then two zero bytes.
-                for (uint index = 0; index < uiDataLength; index += 4)
+                for (uint index = 0; index < uiDataLength; index += Constants.BYTES_IN_LONGWORD)
                 {
                     bytes4[0] = 0;
                     bytes4[1] = 0;
@@ -353,8 +351,7 @@ namespace MultiF63xxDataLib
                         bytes4[3] = dataBytes[index + 3];
                     }
 
-                    UInt32 temp = BitConverter.ToUInt32(bytes4, 0);
-                    uiCalcChecksum += GetHostToNetworkOrder(temp);
+                    uiCalcChecksum += GetHostToNetworkOrder(BitConverter.ToUInt32(bytes4, 0));
                 }
 
                 packet.BaseAddress = uiStartAddress;
