@@ -15,11 +15,8 @@ namespace MultiF63xxDataLib
         /// </summary>
         private List<double> GetValues ()
         {
-            int iTotalRows = 0;
             double dblValue = double.MinValue;
             List<double> listOfVoltageCurrentValues = new List<double>();
-
-            iTotalRows = base.Rows.Count;
 
             foreach (DataRow row in this.Rows)
             {
@@ -75,22 +72,22 @@ namespace MultiF63xxDataLib
                 int newIndex = -1;
 
 
-                for (int count1 = 0; count1 < count; count1++)
+                for (int i = 0; i < count; i++)
                 {
                     // A value matches a table entry when the two differ by less than ACCURACY
                     // after scaling; for example 75 becomes 75,000,000.
-                    if (Math.Abs((oldValue - (listOfVoltageCurrentValues[count1] * 1000000))) < Constants.ACCURACY)
+                    if (Math.Abs((oldValue - (listOfVoltageCurrentValues[i] * 1000000))) < Constants.ACCURACY)
                     {
-                        oldIndex = count1;
+                        oldIndex = i;
                         break;
                     }
                 }
 
-                for (int count2 = 0; count2 < count; count2++)
+                for (int i = 0; i < count; i++)
                 {
-                    if (Math.Abs((newValue - (listOfVoltageCurrentValues[count2] * 1000000))) < Constants.ACCURACY)
+                    if (Math.Abs((newValue - (listOfVoltageCurrentValues[i] * 1000000))) < Constants.ACCURACY)
                     {
-                        newIndex = count2;
+                        newIndex = i;
                         break;
                     }
                 }
