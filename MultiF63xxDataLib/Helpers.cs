@@ -86,12 +86,11 @@ namespace MultiF63xxDataLib
         }
         
         /// <summary>
-        /// Both input arrays need at least FP_F6X_MAX_SOURCES entries; the result has a fixed size
-        /// of 12, so that constant must not go above 12.
+        /// Both input arrays need at least FP_F6X_MAX_SOURCES entries; the result has that many.
         /// </summary>
         public static SourceDataInfo[] CreateSourceNamesAndindex(string[] arSrcNameUIIdx, string[] arSourceNames)
         {
-            SourceDataInfo[] arSrcInfo = new SourceDataInfo[12];
+            SourceDataInfo[] arSrcInfo = new SourceDataInfo[Constants.FP_F6X_MAX_SOURCES];
 
             for (int iIndex = 0; iIndex < Constants.FP_F6X_MAX_SOURCES; iIndex++)
             {
