@@ -26,7 +26,7 @@ namespace MultiF63xxDataLib
 
         private bool _isVariableBatteryAvailable = false;
 
-        private bool _isSVStreamAvailable = false;
+        private bool _isSvSubscriptionAvailable = false;
 
         public InstIdentifierInfo()
         {
@@ -91,18 +91,17 @@ namespace MultiF63xxDataLib
         }
 
         /// <summary>
-        /// Backing field named for SV streams; the property is exposed as SV subscription
-        /// availability.
+        /// True when the instrument supports SV subscription.
         /// </summary>
         public bool IsSvSubscriptionAvailable
         {
             get
             {
-                return _isSVStreamAvailable;
+                return _isSvSubscriptionAvailable;
             }
             set
             {
-                _isSVStreamAvailable = value;
+                _isSvSubscriptionAvailable = value;
             }
         }
 
