@@ -3157,8 +3157,7 @@ namespace MultiF63xxDataLib
         public Int32 GetStreamRowNumber(Configurations.InstrumentConfigurationRow configRow, String sSVId)
         {
             Int32 iRowNumber = 0;
-            Configurations.StreamDetailDataTable stream = new Configurations.StreamDetailDataTable();
-            stream = GetExistingStreamDetailDT(configRow);
+            Configurations.StreamDetailDataTable stream = GetExistingStreamDetailDT(configRow);
 
             if (stream.Count > 0)
             {
