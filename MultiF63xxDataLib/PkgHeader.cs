@@ -52,12 +52,12 @@ namespace MultiF63xxDataLib
         {
             byte[] bytes = new byte[24];
             int index = 0;
-            GetUintBytes(bytes, StartingRomAddress, index);
-            GetUintBytes(bytes, RAMStartAddress, (index += 4));
-            GetUintBytes(bytes, ROMLength,(index += 4));
-            GetUintBytes(bytes, CheckSum, (index += 4));
-            GetUintBytes(bytes, StartLocation, (index += 4));
-            GetUintBytes(bytes, StructureCheckSum, (index += 4));
+            WriteUintBytes(bytes, StartingRomAddress, index);
+            WriteUintBytes(bytes, RAMStartAddress, (index += 4));
+            WriteUintBytes(bytes, ROMLength,(index += 4));
+            WriteUintBytes(bytes, CheckSum, (index += 4));
+            WriteUintBytes(bytes, StartLocation, (index += 4));
+            WriteUintBytes(bytes, StructureCheckSum, (index += 4));
 
            return bytes;
         }
@@ -66,10 +66,9 @@ namespace MultiF63xxDataLib
         /// Writes four bytes of the value at the given offset; the caller must leave room for index
         /// + 4 within the array.
         /// </summary>
-        private void GetUintBytes(byte[] bytes, UInt32 uiValue, int index)
+        private void WriteUintBytes(byte[] bytes, UInt32 uiValue, int index)
         {
-            byte[] b = new byte[4];
-            b = BitConverter.GetBytes(uiValue);
+            byte[] b = BitConverter.GetBytes(uiValue);
             Array.Copy(b, 0, bytes, index, 4);
         }
     }
