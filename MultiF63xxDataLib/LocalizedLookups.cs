@@ -30,19 +30,19 @@ namespace MultiF63xxDataLib
             // The code spells the decimal point as "Pt", so "8.75" goes with I_8Pt75 and 17.5 goes
             // with I_17Pt5.
             _strValue = "8.75";
-            object[] _straIF63503Cx875A = new object[] { "I_8Pt75", _strValue };
+            object[] _straI_8Pt75 = new object[] { "I_8Pt75", _strValue };
 
             _strValue = "17.5";
-            object[] _straIF635017Cx5A = new object[] { "I_17Pt5", _strValue };
+            object[] _straI_17Pt5 = new object[] { "I_17Pt5", _strValue };
 
             _strValue = "35";
-            object[] _straIF63503x35A = new object[] { "I_35", _strValue };
+            object[] _straI_35 = new object[] { "I_35", _strValue };
 
-            Rows.Add(_straIF63503Cx875A);
+            Rows.Add(_straI_8Pt75);
 
-            Rows.Add(_straIF635017Cx5A);
+            Rows.Add(_straI_17Pt5);
 
-            Rows.Add(_straIF63503x35A);
+            Rows.Add(_straI_35);
         }
     }
 
@@ -58,14 +58,14 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "7.5";
-            object[] _straIF6500x75X2 = new object[] { "I_7Pt5", _strValue };
+            object[] _straI_7Pt5 = new object[] { "I_7Pt5", _strValue };
 
             _strValue = "15";
-            object[] _straIF650015x2 = new object[] { "I_15", _strValue };
+            object[] _straI_15 = new object[] { "I_15", _strValue };
 
-            Rows.Add(_straIF6500x75X2);
+            Rows.Add(_straI_7Pt5);
 
-            Rows.Add(_straIF650015x2);
+            Rows.Add(_straI_15);
         }
     }
 
@@ -81,14 +81,14 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "8.75";
-            object[] _straIF6500x875X2 = new object[] { "I_8Pt75", _strValue };
+            object[] _straI_8Pt75 = new object[] { "I_8Pt75", _strValue };
 
             _strValue = "17.5";
-            object[] _straIF650017x5x2 = new object[] { "I_17Pt5", _strValue };
+            object[] _straI_17Pt5 = new object[] { "I_17Pt5", _strValue };
 
-            Rows.Add(_straIF6500x875X2);
+            Rows.Add(_straI_8Pt75);
 
-            Rows.Add(_straIF650017x5x2);
+            Rows.Add(_straI_17Pt5);
         }
     }
 
@@ -104,29 +104,29 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "7.5";
-            object[] _straIF635057x5C2 = new object[] { "I_7Pt5", _strValue };
+            object[] _straI_7Pt5 = new object[] { "I_7Pt5", _strValue };
 
             _strValue = "15";
-            object[] _straIF635015C2 = new object[] { "I_15", _strValue };
+            object[] _straI_15 = new object[] { "I_15", _strValue };
 
             _strValue = "22.5";
-            object[] _straIF635022x5C2 = new object[] { "I_22Pt5", _strValue };
+            object[] _straI_22Pt5 = new object[] { "I_22Pt5", _strValue };
 
             _strValue = "45";
-            object[] _straIF63504C2 = new object[] { "I_45", _strValue };
+            object[] _straI_45 = new object[] { "I_45", _strValue };
 
             _strValue = "90";
-            object[] _straIF63509C2 = new object[] { "I_90", _strValue };
+            object[] _straI_90 = new object[] { "I_90", _strValue };
 
-            Rows.Add(_straIF635057x5C2);
+            Rows.Add(_straI_7Pt5);
 
-            Rows.Add(_straIF635015C2);
+            Rows.Add(_straI_15);
 
-            Rows.Add(_straIF635022x5C2);
+            Rows.Add(_straI_22Pt5);
 
-            Rows.Add(_straIF63504C2);
+            Rows.Add(_straI_45);
 
-            Rows.Add(_straIF63509C2);
+            Rows.Add(_straI_90);
         }
     }
 
@@ -142,29 +142,29 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "8.75";
-            object[] _straIF635058x75C2 = new object[] { "I_8Pt75", _strValue };
+            object[] _straI_8Pt75 = new object[] { "I_8Pt75", _strValue };
 
             _strValue = "17.5";
-            object[] _straIF635017Cx5C2 = new object[] { "I_17Pt5", _strValue };
+            object[] _straI_17Pt5 = new object[] { "I_17Pt5", _strValue };
 
             _strValue = "26.25";
-            object[] _straIF635026x25C2 = new object[] { "I_26Pt25", _strValue };
+            object[] _straI_26Pt25 = new object[] { "I_26Pt25", _strValue };
 
             _strValue = "52.5";
-            object[] _straIF635052x5C2 = new object[] { "I_52Pt5", _strValue };
+            object[] _straI_52Pt5 = new object[] { "I_52Pt5", _strValue };
 
             _strValue = "105";
-            object[] _straIF6350105C2 = new object[] { "I_105", _strValue };
+            object[] _straI_105 = new object[] { "I_105", _strValue };
 
-            Rows.Add(_straIF635058x75C2);
+            Rows.Add(_straI_8Pt75);
 
-            Rows.Add(_straIF635017Cx5C2);
+            Rows.Add(_straI_17Pt5);
 
-            Rows.Add(_straIF635026x25C2);
+            Rows.Add(_straI_26Pt25);
 
-            Rows.Add(_straIF635052x5C2);
+            Rows.Add(_straI_52Pt5);
 
-            Rows.Add(_straIF6350105C2);
+            Rows.Add(_straI_105);
         }
     }
 
@@ -180,16 +180,16 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "0.5";
-            object[] _straIF6300x5x2 = new object[] { "I_0Pt5", _strValue };
+            object[] _straI_0Pt5 = new object[] { "I_0Pt5", _strValue };
 
             // The value keeps a trailing ".0" to match its code I_1Pt0, so a string comparison
             // against "1" will not find this row.
             _strValue = "1.0";
-            object[] _straIF63001x0x2 = new object[] { "I_1Pt0", _strValue };
+            object[] _straI_1Pt0 = new object[] { "I_1Pt0", _strValue };
 
-            Rows.Add(_straIF6300x5x2);
+            Rows.Add(_straI_0Pt5);
 
-            Rows.Add(_straIF63001x0x2);
+            Rows.Add(_straI_1Pt0);
         }
     }
 
@@ -208,19 +208,19 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "15";
-            object[] _straIF635015C2 = new object[] { "T_15", _strValue };
+            object[] _straT_15 = new object[] { "T_15", _strValue };
 
             _strValue = "30";
-            object[] _straIF63503Cx0 = new object[] { "T_30", _strValue };
+            object[] _straT_30 = new object[] { "T_30", _strValue };
 
             _strValue = "60";
-            object[] _straIF63506x0 = new object[] { "T_60", _strValue };
+            object[] _straT_60 = new object[] { "T_60", _strValue };
 
-            Rows.Add(_straIF635015C2);
+            Rows.Add(_straT_15);
 
-            Rows.Add(_straIF63503Cx0);
+            Rows.Add(_straT_30);
 
-            Rows.Add(_straIF63506x0);
+            Rows.Add(_straT_60);
 
         }
     }
@@ -240,19 +240,19 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "17.5";
-            object[] _straIF635017Cx5C2 = new object[] { "T_17Pt5", _strValue };
+            object[] _straT_17Pt5 = new object[] { "T_17Pt5", _strValue };
 
             _strValue = "35";
-            object[] _straIF63509x25 = new object[] { "T_35", _strValue };
+            object[] _straT_35 = new object[] { "T_35", _strValue };
 
             _strValue = "70";
-            object[] _straIF635018x5 = new object[] { "T_70", _strValue };
+            object[] _straT_70 = new object[] { "T_70", _strValue };
 
-            Rows.Add(_straIF635017Cx5C2);
+            Rows.Add(_straT_17Pt5);
 
-            Rows.Add(_straIF63509x25);
+            Rows.Add(_straT_35);
 
-            Rows.Add(_straIF635018x5);
+            Rows.Add(_straT_70);
 
 
         }
@@ -273,14 +273,14 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "15";
-            object[] _straIF635015C2 = new object[] { "T_15", _strValue };
+            object[] _straT_15 = new object[] { "T_15", _strValue };
 
             _strValue = "30";
-            object[] _straIF63503Cx0 = new object[] { "T_30", _strValue };
+            object[] _straT_30 = new object[] { "T_30", _strValue };
 
-            Rows.Add(_straIF635015C2);
+            Rows.Add(_straT_15);
 
-            Rows.Add(_straIF63503Cx0);
+            Rows.Add(_straT_30);
         }
     }
 
@@ -299,14 +299,14 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "17.5";
-            object[] _straIF635017Cx5C2 = new object[] { "T_17Pt5", _strValue };
+            object[] _straT_17Pt5 = new object[] { "T_17Pt5", _strValue };
 
             _strValue = "35";
-            object[] _straIF63509x25 = new object[] { "T_35", _strValue };
+            object[] _straT_35 = new object[] { "T_35", _strValue };
 
-            Rows.Add(_straIF635017Cx5C2);
+            Rows.Add(_straT_17Pt5);
 
-            Rows.Add(_straIF63509x25);
+            Rows.Add(_straT_35);
 
         }
     }
@@ -326,29 +326,29 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "15";
-            object[] _straIF635057x5C2 = new object[] { "T_15", _strValue };
+            object[] _straT_15 = new object[] { "T_15", _strValue };
 
             _strValue = "30";
-            object[] _straIF63503Cx0 = new object[] { "T_30", _strValue };
+            object[] _straT_30 = new object[] { "T_30", _strValue };
 
             _strValue = "45";
-            object[] _straIF635042x5x8 = new object[] { "T_45", _strValue };
+            object[] _straT_45 = new object[] { "T_45", _strValue };
 
             _strValue = "90";
-            object[] _straIF63509 = new object[] { "T_90", _strValue };
+            object[] _straT_90 = new object[] { "T_90", _strValue };
 
             _strValue = "180";
-            object[] _straIF635018 = new object[] { "T_180", _strValue };
+            object[] _straT_180 = new object[] { "T_180", _strValue };
 
-            Rows.Add(_straIF635057x5C2);
+            Rows.Add(_straT_15);
 
-            Rows.Add(_straIF63503Cx0);
+            Rows.Add(_straT_30);
 
-            Rows.Add(_straIF635042x5x8);
+            Rows.Add(_straT_45);
 
-            Rows.Add(_straIF63509);
+            Rows.Add(_straT_90);
 
-            Rows.Add(_straIF635018);
+            Rows.Add(_straT_180);
         }
     }
 
@@ -367,30 +367,30 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "17.5";
-            object[] _straIF635017Cx5C2 = new object[] { "T_17Pt5", _strValue };
+            object[] _straT_17Pt5 = new object[] { "T_17Pt5", _strValue };
 
             _strValue = "35";
-            object[] _straIF63509x25 = new object[] { "T_35", _strValue };
+            object[] _straT_35 = new object[] { "T_35", _strValue };
 
             _strValue = "52.5";
-            object[] _straIF635052x5 = new object[] { "T_52Pt5", _strValue };
+            object[] _straT_52Pt5 = new object[] { "T_52Pt5", _strValue };
 
             _strValue = "105";
-            object[] _straIF635016x5 = new object[] { "T_105", _strValue };
+            object[] _straT_105 = new object[] { "T_105", _strValue };
 
             _strValue = "210";
-            object[] _straIF635013x5 = new object[] { "T_210", _strValue };
+            object[] _straT_210 = new object[] { "T_210", _strValue };
 
 
-            Rows.Add(_straIF635017Cx5C2);
+            Rows.Add(_straT_17Pt5);
 
-            Rows.Add(_straIF63509x25);
+            Rows.Add(_straT_35);
 
-            Rows.Add(_straIF635052x5);
+            Rows.Add(_straT_52Pt5);
 
-            Rows.Add(_straIF635016x5);
+            Rows.Add(_straT_105);
 
-            Rows.Add(_straIF635013x5);
+            Rows.Add(_straT_210);
         }
     }
 
@@ -409,14 +409,14 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "0.75";
-            object[] _straIF63500x75x2 = new object[] { "T_0Pt75", _strValue };
+            object[] _straT_0Pt75 = new object[] { "T_0Pt75", _strValue };
 
             _strValue = "1.5";
-            object[] _straIF63501x5x2 = new object[] { "T_1Pt5", _strValue };
+            object[] _straT_1Pt5 = new object[] { "T_1Pt5", _strValue };
 
-            Rows.Add(_straIF63500x75x2);
+            Rows.Add(_straT_0Pt75);
 
-            Rows.Add(_straIF63501x5x2);
+            Rows.Add(_straT_1Pt5);
         }
     }
     #endregion---F6350 models---
@@ -439,24 +439,24 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "7.5";
-            object[] _straIF6300x75x4 = new object[] { "I_7Pt5", _strValue };
+            object[] _straI_7Pt5 = new object[] { "I_7Pt5", _strValue };
 
             _strValue = "22.5";
-            object[] _straIF630022x5x4 = new object[] { "I_22Pt5", _strValue };
+            object[] _straI_22Pt5 = new object[] { "I_22Pt5", _strValue };
 
             _strValue = "45";
-            object[] _straIF63004x4 = new object[] { "I_45", _strValue };
+            object[] _straI_45 = new object[] { "I_45", _strValue };
 
             _strValue = "90";
-            object[] _straIF63009x4 = new object[] { "I_90", _strValue };
+            object[] _straI_90 = new object[] { "I_90", _strValue };
 
-            Rows.Add(_straIF6300x75x4);
+            Rows.Add(_straI_7Pt5);
 
-            Rows.Add(_straIF630022x5x4);
+            Rows.Add(_straI_22Pt5);
 
-            Rows.Add(_straIF63004x4);
+            Rows.Add(_straI_45);
 
-            Rows.Add(_straIF63009x4);
+            Rows.Add(_straI_90);
         }
     }
 
@@ -472,20 +472,20 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "7.5";
-            object[] _straIF6300x75C2sc = new object[] { "I_7Pt5", _strValue };
+            object[] _straI_7Pt5 = new object[] { "I_7Pt5", _strValue };
 
             _strValue = "15";
-            object[] _straIF63001x5C2sc = new object[] { "I_15", _strValue };
+            object[] _straI_15 = new object[] { "I_15", _strValue };
 
             _strValue = "30";
-            object[] _straIF63003x0C2sc = new object[] { "I_30", _strValue };
+            object[] _straI_30 = new object[] { "I_30", _strValue };
 
-            Rows.Add(_straIF6300x75C2sc);
+            Rows.Add(_straI_7Pt5);
 
-            Rows.Add(_straIF63001x5C2sc);
+            Rows.Add(_straI_15);
 
 
-            Rows.Add(_straIF63003x0C2sc);
+            Rows.Add(_straI_30);
 
         }
     }
@@ -502,15 +502,15 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "8.75";
-            object[] _straIF63008Cx75x2 = new object[] { "I_8Pt75", _strValue };
+            object[] _straI_8Pt75 = new object[] { "I_8Pt75", _strValue };
 
             _strValue = "17.5";
-            object[] _straIF630017x5x2 = new object[] { "I_17Pt5", _strValue };
+            object[] _straI_17Pt5 = new object[] { "I_17Pt5", _strValue };
 
-            Rows.Add(_straIF63008Cx75x2);
+            Rows.Add(_straI_8Pt75);
 
 
-            Rows.Add(_straIF630017x5x2);
+            Rows.Add(_straI_17Pt5);
         }
     }
 
@@ -526,20 +526,20 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "8.75";
-            object[] _straIF6300x875C2sc = new object[] { "I_8Pt75", _strValue };
+            object[] _straI_8Pt75 = new object[] { "I_8Pt75", _strValue };
 
             _strValue = "17.5";
-            object[] _straIF6300x17x5C2sc = new object[] { "I_17Pt5", _strValue };
+            object[] _straI_17Pt5 = new object[] { "I_17Pt5", _strValue };
 
             _strValue = "35";
-            object[] _straIF63003x5C2sc = new object[] { "I_35", _strValue };
+            object[] _straI_35 = new object[] { "I_35", _strValue };
 
-            Rows.Add(_straIF6300x875C2sc);
+            Rows.Add(_straI_8Pt75);
 
-            Rows.Add(_straIF6300x17x5C2sc);
+            Rows.Add(_straI_17Pt5);
 
 
-            Rows.Add(_straIF63003x5C2sc);
+            Rows.Add(_straI_35);
 
         }
     }
@@ -556,24 +556,24 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "8.75";
-            object[] _straIF63008Cx75x4 = new object[] { "I_8Pt75", _strValue };
+            object[] _straI_8Pt75 = new object[] { "I_8Pt75", _strValue };
 
             _strValue = "26.25";
-            object[] _straIF630026x25x4 = new object[] { "I_26Pt25", _strValue };
+            object[] _straI_26Pt25 = new object[] { "I_26Pt25", _strValue };
 
             _strValue = "52.5";
-            object[] _straIF630052x5x4 = new object[] { "I_52Pt5", _strValue };
+            object[] _straI_52Pt5 = new object[] { "I_52Pt5", _strValue };
 
             _strValue = "105";
-            object[] _straIF63001054 = new object[] { "I_105", _strValue };
+            object[] _straI_105 = new object[] { "I_105", _strValue };
 
-            Rows.Add(_straIF63008Cx75x4);
+            Rows.Add(_straI_8Pt75);
 
-            Rows.Add(_straIF630026x25x4);
+            Rows.Add(_straI_26Pt25);
 
-            Rows.Add(_straIF630052x5x4);
+            Rows.Add(_straI_52Pt5);
 
-            Rows.Add(_straIF63001054);
+            Rows.Add(_straI_105);
         }
     }
 
@@ -592,24 +592,24 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "15";
-            object[] _straIF63001x504_1 = new object[] { "T_15", _strValue };
+            object[] _straT_15 = new object[] { "T_15", _strValue };
 
             _strValue = "45";
-            object[] _straIF63004x504_1 = new object[] { "T_45", _strValue };
+            object[] _straT_45 = new object[] { "T_45", _strValue };
 
             _strValue = "90";
-            object[] _straIF63009x0 = new object[] { "T_90", _strValue };
+            object[] _straT_90 = new object[] { "T_90", _strValue };
 
             _strValue = "180";
-            object[] _straIF631808 = new object[] { "T_180", _strValue };
+            object[] _straT_180 = new object[] { "T_180", _strValue };
 
-            Rows.Add(_straIF63001x504_1);
+            Rows.Add(_straT_15);
 
-            Rows.Add(_straIF63004x504_1);
+            Rows.Add(_straT_45);
 
-            Rows.Add(_straIF63009x0);
+            Rows.Add(_straT_90);
 
-            Rows.Add(_straIF631808);
+            Rows.Add(_straT_180);
         }
     }
 
@@ -628,19 +628,19 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "15";
-            object[] _straIF63001x5C2sc = new object[] { "T_15", _strValue };
+            object[] _straT_15 = new object[] { "T_15", _strValue };
 
             _strValue = "30";
-            object[] _straIF63003x0C2sc = new object[] { "T_30", _strValue };
+            object[] _straT_30 = new object[] { "T_30", _strValue };
 
             _strValue = "60";
-            object[] _straIF630060C2sc = new object[] { "T_60", _strValue };
+            object[] _straT_60 = new object[] { "T_60", _strValue };
 
-            Rows.Add(_straIF63001x5C2sc);
+            Rows.Add(_straT_15);
 
-            Rows.Add(_straIF63003x0C2sc);
+            Rows.Add(_straT_30);
 
-            Rows.Add(_straIF630060C2sc);
+            Rows.Add(_straT_60);
         }
     }
 
@@ -659,14 +659,14 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "17.5";
-            object[] _straIF63001x75x2 = new object[] { "T_17Pt5", _strValue };
+            object[] _straT_17Pt5 = new object[] { "T_17Pt5", _strValue };
 
             _strValue = "35";
-            object[] _straIF630035x2 = new object[] { "T_35", _strValue };
+            object[] _straT_35 = new object[] { "T_35", _strValue };
 
-            Rows.Add(_straIF63001x75x2);
+            Rows.Add(_straT_17Pt5);
 
-            Rows.Add(_straIF630035x2);
+            Rows.Add(_straT_35);
 
         }
     }
@@ -686,19 +686,19 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "17.5";
-            object[] _straIF63001x75x6 = new object[] { "T_17Pt5", _strValue };
+            object[] _straT_17Pt5 = new object[] { "T_17Pt5", _strValue };
 
             _strValue = "35";
-            object[] _straIF630035C2 = new object[] { "T_35", _strValue };
+            object[] _straT_35 = new object[] { "T_35", _strValue };
 
             _strValue = "70";
-            object[] _straIF63007C2 = new object[] { "T_70", _strValue };
+            object[] _straT_70 = new object[] { "T_70", _strValue };
 
-            Rows.Add(_straIF63001x75x6);
+            Rows.Add(_straT_17Pt5);
 
-            Rows.Add(_straIF630035C2);
+            Rows.Add(_straT_35);
 
-            Rows.Add(_straIF63007C2);
+            Rows.Add(_straT_70);
         }
     }
 
@@ -717,24 +717,24 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "17.5";
-            object[] _straIF630017C2_1 = new object[] { "T_17Pt5", _strValue };
+            object[] _straT_17Pt5 = new object[] { "T_17Pt5", _strValue };
 
             _strValue = "52.5";
-            object[] _straIF630052x5 = new object[] { "T_52Pt5", _strValue };
+            object[] _straT_52Pt5 = new object[] { "T_52Pt5", _strValue };
 
             _strValue = "105";
-            object[] _straIF6300105x4 = new object[] { "T_105", _strValue };
+            object[] _straT_105 = new object[] { "T_105", _strValue };
 
             _strValue = "210";
-            object[] _straIF63001C_4 = new object[] { "T_210", _strValue };
+            object[] _straT_210 = new object[] { "T_210", _strValue };
 
-            Rows.Add(_straIF630017C2_1);
+            Rows.Add(_straT_17Pt5);
 
-            Rows.Add(_straIF630052x5);
+            Rows.Add(_straT_52Pt5);
 
-            Rows.Add(_straIF6300105x4);
+            Rows.Add(_straT_105);
 
-            Rows.Add(_straIF63001C_4);
+            Rows.Add(_straT_210);
         }
     }
     #endregion
