@@ -782,21 +782,21 @@ namespace MultiF63xxDataLib
             string _strValue = String.Empty;
 
             _strValue = "0";
-            object[] _straBattery = new object[] { "Battery_0", _strValue };
+            object[] _straBattery_0 = new object[] { "Battery_0", _strValue };
 
             _strValue = "48";
-            object[] _straBattery6 = new object[] { "Battery_48", _strValue };
+            object[] _straBattery_48 = new object[] { "Battery_48", _strValue };
 
             _strValue = "125";
-            object[] _straBattery11 = new object[] { "Battery_125", _strValue };
+            object[] _straBattery_125 = new object[] { "Battery_125", _strValue };
 
             _strValue = "250";
-            object[] _straBattery16 = new object[] { "Battery_250", _strValue };
+            object[] _straBattery_250 = new object[] { "Battery_250", _strValue };
 
-            Rows.Add(_straBattery);
-            Rows.Add(_straBattery6);
-            Rows.Add(_straBattery11);
-            Rows.Add(_straBattery16);
+            Rows.Add(_straBattery_0);
+            Rows.Add(_straBattery_48);
+            Rows.Add(_straBattery_125);
+            Rows.Add(_straBattery_250);
         }
     }
 
