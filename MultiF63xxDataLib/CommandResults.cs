@@ -101,8 +101,7 @@ namespace MultiF63xxDataLib
 
             // Unused slots and empty or null names are dropped and repeats are folded into one, so
             // the count can be smaller than the number of sources.
-            var sourceNames = SourceDataInfo.Select(x => x?.SourceNameInst).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToArray();
-            return sourceNames;
+            return SourceDataInfo.Select(x => x?.SourceNameInst).Where(x => !string.IsNullOrEmpty(x)).Distinct().ToArray();
         }
 
         /// <summary>
