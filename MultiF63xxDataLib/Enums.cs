@@ -29,10 +29,7 @@ namespace MultiF63xxDataLib
     public enum EChannelType
     {
         Serial,
-        Ethernet,
-        SerialPort = Serial,
-        TCP = Ethernet,
-        TcpIp = Ethernet
+        Ethernet
     }
 
     /// <summary>
@@ -44,10 +41,7 @@ namespace MultiF63xxDataLib
         Source,
         Battery,
         Any,
-        F6Tools,
-        seTypeSource = Source,
-        seTypeBattery = Battery,
-        Identifier = Any
+        F6Tools
     }
 
     /// <summary>
@@ -66,11 +60,7 @@ namespace MultiF63xxDataLib
         Get_KeyCode,
         Update_KeyCode,
         FlashVerify,
-        FlashProgram,
-        eotOperationConfigure = ConfigureInstrument,
-        eotOperationDeactivateAll = DeActivateInstrument,
-        Identifier = FillInstrumentIdentifier,
-        Discovery = InstrumentDiscovery
+        FlashProgram
     }
 
     /// <summary>

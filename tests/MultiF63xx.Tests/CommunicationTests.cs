@@ -54,7 +54,7 @@ namespace MultiF63xx.Tests
             Configurations.InstrumentConfigurationRow row = m_oDataSet.InstrumentConfigurationDataTable.NewInstrumentConfigurationRow();
             row.RowNumber = m_oDataSet.InstrumentConfigurationDataTable.Count + 1;
             row.ChannelName = LOOPBACK;
-            row.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.TcpIp);
+            row.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.Ethernet);
             row.InstrumentType = sType;
             row.Sources = sSources;
             row.Enable = true;
@@ -89,7 +89,7 @@ namespace MultiF63xx.Tests
             m_oDataSet.SaveConfigurationDetailRows(row, 1, "V_150", true, "VA", "F6350_V_3C_75", null, null, null);
             m_oDataSet.SaveConfigurationDetailRows(row, 2, "V_75", false, "VB", "F6350_V_3C_75", null, null, null);
             m_oManager.AddUpdateChannel(row, m_oDataSet.GetConfigDetails(row), m_oDataSet.GetStreamDetail(row), m_oDataSet.ConfigurationsDs.SVPlaybackConfig);
-            Run(ESourceType.seTypeSource, EOperationType.eotOperationConfigure);
+            Run(ESourceType.Source, EOperationType.ConfigureInstrument);
             return m_oManager.GetChannel(row.InstConfigId);
         }
 
@@ -107,7 +107,7 @@ namespace MultiF63xx.Tests
             Assert.False(m_oSim.Simulator.Sources[1].On);
             Assert.Contains(SR.MsgCompletedConfiguration, Messages);
 
-            Run(ESourceType.seTypeSource, EOperationType.eotOperationDeactivateAll);
+            Run(ESourceType.Source, EOperationType.DeActivateInstrument);
 
             Assert.Equal(EStatus.Off, oChannel.StatusInfo.EnumChannelSourceStatus);
             Assert.False(m_oSim.Simulator.SystemOutputOn);
@@ -120,13 +120,13 @@ namespace MultiF63xx.Tests
             m_oDataSet.SaveBatteryAmplitudeRow(row, 110, 48, true, true, true, false);
             m_oManager.AddUpdateChannel(row, m_oDataSet.GetBatteryAmplitudeRow(row.InstConfigId), m_oDataSet.GetStreamDetail(row), m_oDataSet.ConfigurationsDs.SVPlaybackConfig);
 
-            Run(ESourceType.seTypeBattery, EOperationType.eotOperationConfigure);
+            Run(ESourceType.Battery, EOperationType.ConfigureInstrument);
             F6xCommunication oChannel = m_oManager.GetChannel(row.InstConfigId);
             Assert.Equal(EStatus.On, oChannel.StatusInfo.EnumChannelBatteryStatus);
             Assert.True(m_oSim.Simulator.BatteryOn);
             Assert.Equal(110, m_oSim.Simulator.BatteryAmplitude);
 
-            Run(ESourceType.seTypeBattery, EOperationType.eotOperationDeactivateAll);
+            Run(ESourceType.Battery, EOperationType.DeActivateInstrument);
             Assert.Equal(EStatus.Off, oChannel.StatusInfo.EnumChannelBatteryStatus);
             Assert.False(m_oSim.Simulator.BatteryOn);
         }
@@ -153,7 +153,7 @@ namespace MultiF63xx.Tests
             Configurations.InstrumentConfigurationRow row = AddInstrument("F6350", "F6350_3V_3I");
             m_oManager.AddUpdateChannel(row);
 
-            Run(ESourceType.Identifier, EOperationType.Identifier);
+            Run(ESourceType.Any, EOperationType.FillInstrumentIdentifier);
 
             F6xCommunication oChannel = m_oManager.GetChannel(row.InstConfigId);
             Assert.Equal("4711", oChannel.InstrumentIdentifierInfo.InstCpuId);

@@ -16,7 +16,7 @@ namespace MultiF63xx.Tests
         {
             Configurations.InstrumentConfigurationRow row = ds.InstrumentConfigurationDataTable.NewInstrumentConfigurationRow();
             row.ChannelName = "COM1";
-            row.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.SerialPort);
+            row.ChannelType = EnumHelper<EChannelType>.GetName(EChannelType.Serial);
             row.InstrumentType = type;
             row.Sources = sources;
             row.Transient = transient;
