@@ -544,13 +544,15 @@ namespace MultiF63xxController
                 else
                 {
                     MessageBox.Show(LocalizedStrings.SR.MsgInvalidBatteryAmplitude);
-                    ((TextBox)sender).Focus();
+                    // The box becomes the window's active control after the focus move that raised
+                    // Validating has ended, so the window's reactivation after the message keeps it there.
+                    BeginInvoke(new Action(() => ActiveControl = (TextBox)sender));
                 }
             }
             catch (Exception err)
             {
                 MessageBox.Show(LocalizedStrings.SR.MsgInvalidBatteryAmplitude + " " + err.Message);
-                ((TextBox)sender).Focus();
+                BeginInvoke(new Action(() => ActiveControl = (TextBox)sender));
             }
         }
 

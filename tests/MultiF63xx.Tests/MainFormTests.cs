@@ -351,6 +351,20 @@ namespace MultiF63xx.Tests
                 EnterAmplitude(sInvalid);
             Assert.Equal(120, Battery.Amplitude);
             Assert.Equal(4, m_asModals.Count(m => m.Contains(SR.MsgInvalidBatteryAmplitude)));
+
+            // Left by a real focus move, an invalid amplitude shows its message once, and the focus goes back to the box.
+            TextBox oText = Part<TextBox>("textBoxBatteryVariable");
+            Run(() =>
+            {
+                oText.Focus();
+                Assert.True(FormHarness.Pump(() => oText.Focused));
+                oText.Text = "500";
+                Part<Button>("btnConfigureBatteries").Focus();
+                FormHarness.Pump(() => false, 2000);
+            });
+            Assert.Equal(5, m_asModals.Count(m => m.Contains(SR.MsgInvalidBatteryAmplitude)));
+            Assert.True(oText.Focused);
+            Assert.Equal(120, Battery.Amplitude);
         }
 
         [Fact]
